@@ -1,0 +1,33 @@
+using System;
+using System.Runtime.InteropServices;
+
+
+
+namespace Win32.Kernel
+{
+	/// <summary>
+	/// Called once for each code page, with its number as a string; returning false stops the
+	/// listing.
+	/// </summary>
+	public delegate bool CodePageEnumProc( String name );
+	public enum EnumCodePageFlag { Instaled = 0x1, Supported = 0x2 };
+
+	/// <summary>
+	/// DLL/OCX methodss exported by kernel32.dll
+	/// </summary>
+	public sealed class Methods
+	{
+		private Methods()
+		{
+		}
+
+		/// <summary>
+		/// Lists installed or supported code pages through the callback given.
+		/// </summary>
+		[DllImport( "kernel32", CharSet=CharSet.Auto )]
+		public static extern bool EnumSystemCodePages( CodePageEnumProc codePageEnumProc, EnumCodePageFlag flag );
+
+		[DllImport( "kernel32" )]
+		public static extern int GetCurrentThreadId();
+	}
+}

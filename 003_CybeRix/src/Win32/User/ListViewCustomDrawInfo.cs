@@ -1,0 +1,57 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+namespace Win32.User
+{
+	/// <summary>
+	/// Contains information used for custom-draw operations.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, CharSet=CharSet.Auto)]
+	public struct ListViewCustomDrawInfo
+	{
+		/// <summary>The custom draw information.</summary>
+		public CustomDrawInfo CustomDrawInfo;
+
+		/// <summary>The foreground color of the list-view item.</summary>
+		public Color ForeColor
+		{
+			get
+			{
+				// The alpha byte is forced to 0xff because the native color carries no alpha; for
+				// example 0x000000ff gives opaque red.
+				return Color.FromArgb( this.foreColor | unchecked( (int)0xff000000 ) );
+			}
+			set
+			{
+				// ToArgb keeps alpha in the top byte, and the getter hides it again.
+				this.foreColor = value.ToArgb();
+			}
+		}
+
+		/// <summary>The background color of the list-view item.</summary>
+		public Color BackColor
+		{
+			get
+			{
+				return Color.FromArgb( this.backColor | unchecked( (int)0xff000000 ) );
+			}
+			set
+			{
+				this.backColor = value.ToArgb();
+			}
+		}
+
+		/// <summary>
+		/// Kept as ints so the layout matches the native color fields.
+		/// </summary>
+		private int foreColor;
+		private int backColor;
+
+		/// <summary>
+		/// Index of subitem of the list-view control for which drawing is about to occur.
+		/// 0 if main item is about to be drawn.
+		/// </summary>
+		public int SubItem;
+	}
+}
