@@ -559,6 +559,71 @@ namespace CybeRix.Greplace
 			}
 		}
 		/// <summary>
+		/// 両方のプログラムに共通するオプションを入力項目に反映します。名前のない引数は設定ファイルです。
+		/// </summary>
+		/// <param name="name">オプションの名前です。</param>
+		/// <param name="value">オプションの値です。</param>
+		protected virtual void ProcessCommandLine(string name, string value)
+		{
+			string key = null;
+			try
+			{
+				switch (name.ToLower())
+				{
+				case "":
+					key = "settingsFileInvalid";
+					LoadGrepSettings(value);
+					break;
+				case "root-directory":
+					GrepSettings.RootDirectory = value;
+					break;
+				case "file-patterns":
+					GrepSettings.FilePatterns = value;
+					break;
+				case "grep-text":
+					GrepSettings.GrepText = value;
+					break;
+				case "replace-text":
+					GrepSettings.ReplaceText = value;
+					break;
+				case "use-regex":
+					key = "useRegexInvalid";
+					GrepSettings.UseRegex = (RegexMode)System.Enum.Parse(typeof(RegexMode), value, true);
+					break;
+				case "grep-target":
+					key = "grepTargetInvalid";
+					GrepSettings.GrepTarget = (GrepTargets)System.Enum.Parse(typeof(GrepTargets), value, true);
+					break;
+				case "default-encoding":
+					key = "defaultEncodingInvalid";
+					Encoding.GetEncoding(value);
+					GrepSettings.DefaultEncoding = value;
+					break;
+				case "recursive":
+					key = "recursiveInvalid";
+					GrepSettings.Recursive = value == string.Empty || bool.Parse(value);
+					break;
+				case "auto-backup":
+					key = "autoBackupInvalid";
+					GrepSettings.AutoBackup = value == string.Empty || bool.Parse(value);
+					break;
+				case "detect-encoding":
+					key = "detectEncodingInvalid";
+					GrepSettings.AutoDetectEncoding = value == string.Empty || bool.Parse(value);
+					break;
+				case "culture":
+					key = "cultureInvalid";
+					System.Threading.Thread.CurrentThread.CurrentUICulture = System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(value);
+					Configuration.Culture = value;
+					break;
+				}
+			}
+			catch (Exception error)
+			{
+				throw new InvalidFieldException(string.Format(TextResource.Load(key), value), name, error);
+			}
+		}
+		/// <summary>
 		/// コマンドラインから引数を取得複数の配列を返します。
 		/// </summary>
 		/// <returns>コマンドラインから引数を取得複数の配列です。</returns>

@@ -14,9 +14,9 @@ namespace CybeRix.Greplace {
 		#region フィールド
 
 		/// <summary>プロダクト名</summary>
-		private string productName = Application.ProductName;
+		private string productName = System.Windows.Forms.Application.ProductName;
 		/// <summary>会社名</summary>
-		private string companyName = Application.CompanyName;
+		private string companyName = System.Windows.Forms.Application.CompanyName;
 
 		#endregion
 
@@ -108,7 +108,7 @@ namespace CybeRix.Greplace {
 				using (
 					FileStream stream = new FileStream(
 						Path.Combine(
-						Application.StartupPath,
+						System.Windows.Forms.Application.StartupPath,
 						ProductName + ".config"),
 					FileMode.Create)
 					) {
@@ -185,7 +185,7 @@ namespace CybeRix.Greplace {
 				using (
 					FileStream stream = new FileStream(
 						Path.Combine(
-						Application.StartupPath,
+						System.Windows.Forms.Application.StartupPath,
 						ProductName + ".config"),
 					FileMode.Open,
 					FileAccess.Read)

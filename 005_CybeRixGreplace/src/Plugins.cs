@@ -20,7 +20,7 @@ namespace CybeRix.Greplace
 
     private static Assembly[] assemblies = null;
     private static readonly string PluginPath =
-      Path.Combine(Application.StartupPath, "Plugins");
+      Path.Combine(System.Windows.Forms.Application.StartupPath, "Plugins");
 
     #endregion
 
