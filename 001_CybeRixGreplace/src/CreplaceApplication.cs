@@ -33,7 +33,7 @@ namespace CybeRix.Greplace
 				// still change them.
 				GrepSettings.RootDirectory = Environment.CurrentDirectory;
 				GrepSettings.FilePatterns = "*.*";
-				GrepSettings.UseRegex = RegexMode.Disabled;
+				GrepSettings.UseRegex = RegexMode.PlainText;
 				GrepSettings.AutoBackup = false;
 				GrepSettings.AutoDetectEncoding = false;
 				GrepSettings.Recursive = false;
@@ -160,17 +160,17 @@ namespace CybeRix.Greplace
 			}
 
 			Console.Write(TextResource.Load("inputUseRegex"),
-				GrepSettings.UseRegex == RegexMode.Enabled ? "Y" :
-				GrepSettings.UseRegex == RegexMode.Translation ? "E" : "N"
+				GrepSettings.UseRegex == RegexMode.UseRegex ? "Y" :
+				GrepSettings.UseRegex == RegexMode.UseEscape ? "E" : "N"
 			);
 			inputText = Console.ReadLine();
-			// "E" is shown for Translation mode, but only an answer starting with "t" selects it.
+			// "E" is shown for the escape mode, and an answer starting with "e" selects it.
 			if(inputText.ToLower().StartsWith("y"))
-				GrepSettings.UseRegex = RegexMode.Enabled;
-			else if(inputText.ToLower().StartsWith("t"))
-				GrepSettings.UseRegex = RegexMode.Translation;
+				GrepSettings.UseRegex = RegexMode.UseRegex;
+			else if(inputText.ToLower().StartsWith("e"))
+				GrepSettings.UseRegex = RegexMode.UseEscape;
 			else if(inputText.ToLower().StartsWith("n"))
-				GrepSettings.UseRegex = RegexMode.Disabled;
+				GrepSettings.UseRegex = RegexMode.PlainText;
 
 
 			Console.Write(TextResource.Load("inputGrepText"),
@@ -193,14 +193,14 @@ namespace CybeRix.Greplace
 			GrepSettings.ReplaceText = inputText;
 
 			Console.Write(TextResource.Load("inputGrepTarget"),
-				GrepSettings.GrepTarget == GrepTargets.FilesOnly ? "N" :
-				GrepSettings.GrepTarget == GrepTargets.ContentOnly ? "C" : "B"
+				GrepSettings.GrepTarget == GrepTargets.Name ? "N" :
+				GrepSettings.GrepTarget == GrepTargets.Contents ? "C" : "B"
 			);
 			inputText = Console.ReadLine();
 			if(inputText.ToLower().StartsWith("n"))
-				GrepSettings.GrepTarget = GrepTargets.FilesOnly;
+				GrepSettings.GrepTarget = GrepTargets.Name;
 			else if(inputText.ToLower().StartsWith("c"))
-				GrepSettings.GrepTarget = GrepTargets.ContentOnly;
+				GrepSettings.GrepTarget = GrepTargets.Contents;
 			else if(inputText.ToLower().StartsWith("b"))
 				GrepSettings.GrepTarget = GrepTargets.Both;
 
@@ -396,7 +396,7 @@ namespace CybeRix.Greplace
 
 		private void Confirm()
 		{
-			OverwriteBehavior behavior = OverwriteBehavior.Ask;
+			OverwriteBehavior behavior = OverwriteBehavior.Confirm;
 			ConfirmReplace(GreplaceOption.GrepRoot, ref behavior);
 		}
 
@@ -415,26 +415,26 @@ namespace CybeRix.Greplace
 				{
 					switch(behavior)
 					{
-						case OverwriteBehavior.OverwriteForAll:
+						case OverwriteBehavior.Yes:
 							break;
-						case OverwriteBehavior.Ask:
+						case OverwriteBehavior.Confirm:
 							Console.Write(TextResource.Load("confirmModifyName"), path.FullPathBeforeReplace);
 							string inputText = Console.ReadLine().ToLower();
 							if(inputText == String.Empty || inputText.StartsWith("y"))
 							{
 								if(inputText.Length >= 2 && inputText[1] == 'a')
-									behavior = OverwriteBehavior.OverwriteForAll;
+									behavior = OverwriteBehavior.Yes;
 								foreach(GreppedData pathdata in path.Names)
 									ConfirmReplace(pathdata, ref behavior);
 							}
 							else
 							{
 								if(inputText.Length >= 2 && inputText[1] == 'a')
-									behavior = OverwriteBehavior.DoNotOverwriteForAll;
+									behavior = OverwriteBehavior.No;
 								path.ShouldReplaceNames = false;
 							}
 							break;
-						case OverwriteBehavior.DoNotOverwriteForAll:
+						case OverwriteBehavior.No:
 							path.ShouldReplaceNames = false;
 							break;
 					}
@@ -444,9 +444,9 @@ namespace CybeRix.Greplace
 				{
 					switch(behavior)
 					{
-						case OverwriteBehavior.OverwriteForAll:
+						case OverwriteBehavior.Yes:
 							break;
-						case OverwriteBehavior.Ask:
+						case OverwriteBehavior.Confirm:
 							if(path is GreppedDirectory)
 								Console.Write(TextResource.Load("confirmModifyFiles"), path.FullPathBeforeReplace);
 							else
@@ -456,18 +456,18 @@ namespace CybeRix.Greplace
 							if(inputText == String.Empty || inputText.StartsWith("y"))
 							{
 								if(inputText.Length >= 2 && inputText[1] == 'a')
-									behavior = OverwriteBehavior.OverwriteForAll;
+									behavior = OverwriteBehavior.Yes;
 								foreach(GreppedData contentdata in path.Contents)
 									ConfirmReplace(contentdata, ref behavior);
 							}
 							else
 							{
 								if(inputText.Length >= 2 && inputText[1] == 'a')
-									behavior = OverwriteBehavior.DoNotOverwriteForAll;
+									behavior = OverwriteBehavior.No;
 								path.ShouldReplaceContents = false;
 							}
 							break;
-						case OverwriteBehavior.DoNotOverwriteForAll:
+						case OverwriteBehavior.No:
 							path.ShouldReplaceContents = false;
 							break;
 					}
@@ -480,9 +480,9 @@ namespace CybeRix.Greplace
 				{
 					switch(behavior)
 					{
-						case OverwriteBehavior.OverwriteForAll:
+						case OverwriteBehavior.Yes:
 							break;
-						case OverwriteBehavior.Ask:
+						case OverwriteBehavior.Confirm:
 							// A negative Line marks a match in a file name. Such matches are
 							// reported by Index instead of line and column.
 							if(text.Line < 0)
@@ -496,17 +496,17 @@ namespace CybeRix.Greplace
 							if(inputText == String.Empty || inputText.StartsWith("y"))
 							{
 								if(inputText.Length >= 2 && inputText[1] == 'a')
-									behavior = OverwriteBehavior.OverwriteForAll;
+									behavior = OverwriteBehavior.Yes;
 								text.ShouldReplace = true;
 							}
 							else
 							{
 								if(inputText.Length >= 2 && inputText[1] == 'a')
-									behavior = OverwriteBehavior.DoNotOverwriteForAll;
+									behavior = OverwriteBehavior.No;
 								text.ShouldReplace = false;
 							}
 							break;
-						case OverwriteBehavior.DoNotOverwriteForAll:
+						case OverwriteBehavior.No:
 							text.ShouldReplace = false;
 							break;
 					}
@@ -686,7 +686,7 @@ namespace CybeRix.Greplace
 			if(silent)
 			{
 				forAll = true;
-				return ReplaceBehavior.Allow;
+				return ReplaceBehavior.Yes;
 			}
 
 			// The resource key combines the prefix with the enum value's name, so each ReplaceType
@@ -695,11 +695,15 @@ namespace CybeRix.Greplace
 			string inputText = Console.ReadLine().ToLower();
 			ReplaceBehavior behavior;
 			if(inputText.StartsWith("y"))
-				behavior = ReplaceBehavior.Allow;
+				behavior = ReplaceBehavior.Yes;
 			else if(inputText.StartsWith("a"))
-				behavior = ReplaceBehavior.Abort;
+			{
+				// Aborting ends the whole replace, as the window program's Cancel does.
+				GreplaceOption.Canceled = true;
+				throw new CanceledException();
+			}
 			else
-				behavior = ReplaceBehavior.Deny;
+				behavior = ReplaceBehavior.No;
 			
 			if(inputText.Length >= 2 && inputText[1] == 'a')
 				forAll = true;
@@ -718,16 +722,16 @@ namespace CybeRix.Greplace
 			if(silent)
 			{
 				forAll = true;
-				return OverwriteBehavior.OverwriteForAll;
+				return OverwriteBehavior.Yes;
 			}
 
 			Console.Write(TextResource.Load("confirmOverwrite" + type), filePath);
 			string inputText = Console.ReadLine().ToLower();
 			OverwriteBehavior behavior;
 			if(inputText.StartsWith("y"))
-				behavior = OverwriteBehavior.OverwriteForAll;
+				behavior = OverwriteBehavior.Yes;
 			else
-				behavior = OverwriteBehavior.DoNotOverwriteForAll;
+				behavior = OverwriteBehavior.No;
 			
 			if(inputText.Length >= 2 && inputText[1] == 'a')
 				forAll = true;

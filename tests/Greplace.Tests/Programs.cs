@@ -34,6 +34,7 @@ namespace Greplace.Tests
 			info.RedirectStandardInput = true;
 			info.RedirectStandardOutput = true;
 			info.RedirectStandardError = true;
+			info.StandardOutputEncoding = info.StandardErrorEncoding = new System.Text.UTF8Encoding(false);
 			info.WorkingDirectory = workingDirectory ?? Out;
 			using (Process process = Process.Start(info))
 			{
