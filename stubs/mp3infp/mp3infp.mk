@@ -1,0 +1,5 @@
+# mp3infp stand-in: audio files' types, tags and properties for the media plug-in, through libtag.
+STUBS += $(OUT)/Plugins/libmp3infp.so
+$(OUT)/Plugins/libmp3infp.so: mp3infp/mp3infp.c
+	@mkdir -p $(@D)
+	$(CC) $(CFLAGS) -o $@ $< -ltag_c
