@@ -160,8 +160,8 @@ namespace CybeRix.Greplace.FileInfoPlugin
                         fileInfo = new FileInfo(file);
 
                     DateTime time = DateTime.Now;
-                    // Any other suffix after "time", including "-write", selects the last write
-                    // time. The prefixes are checked in this order so that "time" is tested last.
+                    // "time-write", plain "time" and any other suffix select the last write time.
+                    // The prefixes are checked in this order so that "time" is tested last.
                     if (input.StartsWith("time-create"))
                     {
                         input = input.Substring("time-create".Length);
@@ -174,7 +174,7 @@ namespace CybeRix.Greplace.FileInfoPlugin
                     }
                     else
                     {
-                        input = input.Substring("time".Length);
+                        input = input.Substring(input.StartsWith("time-write") ? "time-write".Length : "time".Length);
                         time = fileInfo.LastWriteTime;
                     }
 

@@ -153,8 +153,9 @@ namespace CybeRix.Greplace.StandardPlugin
 				{
 					// number part
 					int start = pos;
+					// Letters stay in the run so that 0x, 0o and 0b numbers reach the conversion below.
 					while ( pos < input.Length &&
-						( char.IsNumber(input[pos]) || input[pos] == '.' || input[pos] == ',' ) ) ++pos;
+						( char.IsNumber(input[pos]) || char.IsLetter(input[pos]) || input[pos] == '.' || input[pos] == ',' ) ) ++pos;
 
 					try
 					{
