@@ -52,6 +52,8 @@ namespace CybeRix.Greplace.MediaInfoPlugin
 			stringTable["format-video"] = "VFMT";
 			stringTable["format-audio"] = "AFMT";
 			stringTable["duration"] = "TIME";
+			stringTable["duration-sec"] = "TIME";
+			stringTable["duration-format"] = "TIME";
 			stringTable["title"] = "INAM";
 			stringTable["artist"] = "IART";
 			stringTable["album"] = "IPRD";
