@@ -4,8 +4,15 @@
  * LCMapString maps width, kana and Chinese script for the standard plug-in's ${string:...}
  * (007 StringEvaluator.cs): ICU's transliterators do width and kana, OpenCC's s2t and t2s
  * configurations do simplified and traditional Chinese. The locale is not consulted.
+ *
+ * For the window program (003 Win32/Kernel): EnumSystemCodePages names each Windows code page
+ * that iconv here can convert; GetCurrentThreadId gives the calling thread's id.
  */
+#define _GNU_SOURCE
+#include <iconv.h>
 #include <pthread.h>
+#include <stdio.h>
+#include <unistd.h>
 #include <stdlib.h>
 #include <string.h>
 #include <opencc.h>
@@ -211,4 +218,57 @@ int LCMapString(DWORD locale, DWORD flags, const char *src, int cchSrc, char *ds
 		dst[fit > 0 ? fit : 0] = '\0';
 	free(utf8);
 	return result <= cchDest ? result : 0;
+}
+
+/* Windows code pages whose iconv names are not "CP" and the number. */
+static const struct {
+	int number;
+	const char *name;
+} named_pages[] = {
+	{ 1200, "UTF-16LE" }, { 1201, "UTF-16BE" }, { 10000, "MACINTOSH" },
+	{ 10029, "MAC-CENTRALEUROPE" }, { 10079, "MAC-IS" }, { 12000, "UTF-32LE" },
+	{ 12001, "UTF-32BE" }, { 20127, "US-ASCII" }, { 20866, "KOI8-R" }, { 20932, "EUC-JP" },
+	{ 20936, "GB2312" }, { 21866, "KOI8-U" }, { 28591, "ISO-8859-1" }, { 28592, "ISO-8859-2" },
+	{ 28593, "ISO-8859-3" }, { 28594, "ISO-8859-4" }, { 28595, "ISO-8859-5" },
+	{ 28596, "ISO-8859-6" }, { 28597, "ISO-8859-7" }, { 28598, "ISO-8859-8" },
+	{ 28599, "ISO-8859-9" }, { 28603, "ISO-8859-13" }, { 28605, "ISO-8859-15" },
+	{ 50220, "ISO-2022-JP" }, { 50221, "ISO-2022-JP" }, { 50222, "ISO-2022-JP" },
+	{ 50225, "ISO-2022-KR" }, { 51932, "EUC-JP" }, { 51936, "EUC-CN" }, { 51949, "EUC-KR" },
+	{ 52936, "HZ-GB-2312" }, { 54936, "GB18030" }, { 65000, "UTF-7" }, { 65001, "UTF-8" },
+};
+
+static int converts(const char *name)
+{
+	iconv_t cd = iconv_open("UTF-8", name);
+
+	if (cd == (iconv_t) -1)
+		return 0;
+	iconv_close(cd);
+	return 1;
+}
+
+/* The callback takes the number as a decimal string (UTF-8, the delegate's default) and stops
+ * the listing by returning FALSE. Installed and supported are the same here. */
+int EnumSystemCodePages(int (*callback)(const char *), DWORD flags)
+{
+	char name[32];
+	int number;
+	size_t i;
+
+	for (number = 1; number < 65536; number++) {
+		snprintf(name, sizeof name, "CP%d", number);
+		if (converts(name) && !callback(name + 2))
+			return 1;
+	}
+	for (i = 0; i < sizeof named_pages / sizeof named_pages[0]; i++) {
+		snprintf(name, sizeof name, "%d", named_pages[i].number);
+		if (converts(named_pages[i].name) && !callback(name))
+			return 1;
+	}
+	return 1;
+}
+
+int GetCurrentThreadId(void)
+{
+	return (int) gettid();
 }
