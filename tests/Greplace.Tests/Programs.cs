@@ -26,8 +26,8 @@ namespace Greplace.Tests
 			public string Error;
 		}
 
-		/// <summary>Runs the console program with the arguments as one command line and the given standard input.</summary>
-		public static Result Creplace(string arguments, string input = "", string workingDirectory = null)
+		/// <summary>Starts the console program with the arguments as one command line; its standard streams are redirected.</summary>
+		public static Process Start(string arguments, string workingDirectory = null)
 		{
 			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Out, "Creplace.exe") + "\" " + arguments);
 			info.UseShellExecute = false;
@@ -36,7 +36,13 @@ namespace Greplace.Tests
 			info.RedirectStandardError = true;
 			info.StandardOutputEncoding = info.StandardErrorEncoding = new System.Text.UTF8Encoding(false);
 			info.WorkingDirectory = workingDirectory ?? Out;
-			using (Process process = Process.Start(info))
+			return Process.Start(info);
+		}
+
+		/// <summary>Runs the console program with the given standard input to its end.</summary>
+		public static Result Creplace(string arguments, string input = "", string workingDirectory = null)
+		{
+			using (Process process = Start(arguments, workingDirectory))
 			{
 				process.StandardInput.Write(input);
 				process.StandardInput.Close();
