@@ -3,7 +3,9 @@
  *
  * SHFileOperation does the real move, copy, rename and delete of files and whole folders,
  * as the engine's System.IO.FileSystem (005 GrepLib.cs) asks for it with Silent and
- * NoConfirmation: existing targets are overwritten and missing parent folders are made.
+ * NoConfirmation: an existing file at the destination is overwritten, an existing folder
+ * there takes the source inside it (merging with a folder of the same name), and missing parent
+ * folders are made.
  *
  * For the window program (003 Win32/Shell): SHGetFileInfo gives no icon, the file's name and a
  * plain type name. SHGetDesktopFolder gives a shell folder over the file system, whose root
@@ -21,7 +23,6 @@
 #include <stdlib.h>
 #include <string.h>
 #include <sys/stat.h>
-#include <sys/time.h>
 #include <unistd.h>
 
 typedef int BOOL;
