@@ -25,7 +25,7 @@ namespace CybeRix.Greplace {
 
 		/// <summary>バージョン番号の初期化。</summary>
 		private void InitializeVersionText() {
-			var version = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.ExecutablePath);
+			var version = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Windows.Forms.Application.ExecutablePath);
 			this.label_version.Text = version.ProductVersion;
 		}
 

@@ -132,8 +132,8 @@ namespace CybeRix.Greplace {
       }
     }
     /// <summary>
-    /// Maps the dialog buttons to Cancel as abort, No as skip, Retry as overwrite, and anything
-    /// else as keep both. Requires the main form and its progress dialog to exist.
+    /// Maps the dialog buttons to Cancel as abort, No as skip, Retry as add a number (keep both),
+    /// and anything else (Yes) as replace. Requires the main form and its progress dialog to exist.
     /// </summary>
     public override ReplaceBehavior ConfirmReplace(ReplaceType type, string currentFile, string newFile, out bool forAll) {
       using(Greplace.ConfirmDialogs.ConfirmReplaceDialog dialog = type == ReplaceType.File ? (Greplace.ConfirmDialogs.ConfirmReplaceDialog)new Greplace.ConfirmDialogs.ConfirmReplaceFileDialog() : new Greplace.ConfirmDialogs.ConfirmReplaceDirectoryDialog()) {
@@ -147,18 +147,18 @@ namespace CybeRix.Greplace {
             throw new CanceledException();
           case DialogResult.No:
             forAll = dialog.ApplyForAll;
-            return ReplaceBehavior.Skip;
+            return ReplaceBehavior.No;
           case DialogResult.Retry:
             forAll = dialog.ApplyForAll;
-            return ReplaceBehavior.Overwrite;
+            return ReplaceBehavior.AddNumber;
           default:
             forAll = dialog.ApplyForAll;
-            return ReplaceBehavior.KeepBoth;
+            return ReplaceBehavior.Yes;
         }
       }
     }
     public override OverwriteBehavior ConfirmOverwrite(OverwriteType type, string filePath, out bool forAll) {
-      using(Greplace.ConfirmDialogs.ConfirmOverwriteDialog dialog = type == OverwriteType.ReadOnly ? (Greplace.ConfirmDialogs.ConfirmOverwriteDialog)new Greplace.ConfirmDialogs.ConfirmOverwriteReadonlyDialog() : type == OverwriteType.Hidden ? (Greplace.ConfirmDialogs.ConfirmOverwriteDialog)new Greplace.ConfirmDialogs.ConfirmOverwriteHiddenDialog() : new Greplace.ConfirmDialogs.ConfirmOverwriteUpdatedDialog()) {
+      using(Greplace.ConfirmDialogs.ConfirmOverwriteDialog dialog = type == OverwriteType.Readonly ? (Greplace.ConfirmDialogs.ConfirmOverwriteDialog)new Greplace.ConfirmDialogs.ConfirmOverwriteReadonlyDialog() : type == OverwriteType.Hidden ? (Greplace.ConfirmDialogs.ConfirmOverwriteDialog)new Greplace.ConfirmDialogs.ConfirmOverwriteHiddenDialog() : new Greplace.ConfirmDialogs.ConfirmOverwriteUpdatedDialog()) {
         dialog.FilePath = filePath;
         switch(dialog.ShowDialog(MainForm.ProgressDialog)) {
           case DialogResult.Cancel:
@@ -166,11 +166,11 @@ namespace CybeRix.Greplace {
             throw new CanceledException();
           case DialogResult.No:
             forAll = dialog.ApplyForAll;
-            // In this dialog No means check out, not skip; any other non-cancel result skips.
-            return OverwriteBehavior.CheckOut;
+            // In this dialog No means check out and overwrite; any other non-cancel result skips.
+            return OverwriteBehavior.Yes;
           default:
             forAll = dialog.ApplyForAll;
-            return OverwriteBehavior.Skip;
+            return OverwriteBehavior.No;
         }
       }
     }

@@ -710,7 +710,7 @@ namespace CybeRix.Greplace
 			this.optionPanel.Dock = ( DockStyle )resources.GetObject( "optionPanel.Dock" );
 			this.optionPanel.Enabled = ( bool )resources.GetObject( "optionPanel.Enabled" );
 			this.optionPanel.Font = ( Font )resources.GetObject( "optionPanel.Font" );
-			this.optionPanel.GrepTarget = GrepTargets.All;
+			this.optionPanel.GrepTarget = GrepTargets.Both;
 			this.optionPanel.ImeMode = ( ImeMode )resources.GetObject( "optionPanel.ImeMode" );
 			this.optionPanel.Location = ( Point )resources.GetObject( "optionPanel.Location" );
 			this.optionPanel.Name = "optionPanel";

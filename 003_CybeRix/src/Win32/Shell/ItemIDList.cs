@@ -272,7 +272,7 @@ namespace Win32.Shell
 			Methods.SHGetFileInfo(
 				Handle,
 				0,
-				ref fileInfo,
+				out fileInfo,
 				Marshal.SizeOf( fileInfo ),
 				flags | FileInfoFlags.PIDL | FileInfoFlags.SysIconIndex
 			);
@@ -306,7 +306,7 @@ namespace Win32.Shell
 			   Methods.SHGetFileInfo(
 					GetSpecialIDList( SpecialFolder.Desktop, owner ).Handle,
 					0,
-					ref fileInfo,
+					out fileInfo,
 					Marshal.SizeOf( fileInfo ),
 					flags | FileInfoFlags.PIDL | FileInfoFlags.SysIconIndex )
 			);
@@ -348,7 +348,7 @@ namespace Win32.Shell
 				Methods.SHGetFileInfo(
 					Handle,
 					0,
-					ref fileInfo,
+					out fileInfo,
 					Marshal.SizeOf( fileInfo ),
 					FileInfoFlags.PIDL | FileInfoFlags.DisplayName
 				);

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using GreplacePluginInterface;
-using GrepLib;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Win32.Shell;
@@ -104,7 +102,7 @@ namespace CybeRix.Greplace.ConfirmDialogs
 					// Load icon
 
 					Win32.Shell.FileInfo fileInfo = new Win32.Shell.FileInfo();
-					Methods.SHGetFileInfo(FilePath, 0, ref fileInfo, Marshal.SizeOf(typeof(Win32.Shell.FileInfo)), FileInfoFlags.SHGFI_ICON);
+					Methods.SHGetFileInfo(FilePath, 0, out fileInfo, Marshal.SizeOf(typeof(Win32.Shell.FileInfo)), FileInfoFlags.Icon);
 
 					if (fileInfo.IconHandle != IntPtr.Zero)
 					{

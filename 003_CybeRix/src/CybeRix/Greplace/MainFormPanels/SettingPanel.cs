@@ -606,7 +606,7 @@ namespace CybeRix.Greplace.MainFormPanels {
 			// Shell autocomplete attaches to a native window, so it needs the edit box's handle.
 			// That handle exists only from this point on. Suggestions are limited to file-system
 			// folders, and Tab is allowed to accept a suggestion.
-			Win32.Shell.AutoComplete.SHAutoComplete(comboBox_directory.TextBox.Handle, Win32.Shell.AutoCompleteFlags.SHACF_FILESYSTEM | Win32.Shell.AutoCompleteFlags.SHACF_USETAB | Win32.Shell.AutoCompleteFlags.SHACF_FILESYS_ONLY | Win32.Shell.AutoCompleteFlags.SHACF_FILESYS_DIRS | Win32.Shell.AutoCompleteFlags.SHACF_AUTOSUGGEST_FORCE_ON | Win32.Shell.AutoCompleteFlags.SHACF_AUTOAPPEND_FORCE_OFF);
+			Win32.Shell.AutoComplete.SHAutoComplete(comboBox_directory.TextBox.Handle, Win32.Shell.AutoCompleteFlags.FileSystem | Win32.Shell.AutoCompleteFlags.UseTab | Win32.Shell.AutoCompleteFlags.FileSystemOnly | Win32.Shell.AutoCompleteFlags.FileSystemDirectory | Win32.Shell.AutoCompleteFlags.AutoSuggestForceOn | Win32.Shell.AutoCompleteFlags.AutoAppendForceOff);
 		}
 
 		private void Options_UseRegexChanged(object sender, EventArgs e) {
@@ -633,9 +633,9 @@ namespace CybeRix.Greplace.MainFormPanels {
 			button_beginReplace.Enabled = ValidateDirectory() & ValidateReplaceText();
 			if (Options != null) {
 				// Options can still be null before the owner assigns it. The regex snippet links
-				// are enabled only in NetFramework mode, because only that mode reads the text as
+				// are enabled only in regex (UseRegex) mode, because only that mode reads the text as
 				// a pattern.
-				linkLabel_grepText_refer.Enabled = linkLabel_replaceText_refer.Enabled = Options.UseRegex == RegexMode.NetFramework;
+				linkLabel_grepText_refer.Enabled = linkLabel_replaceText_refer.Enabled = Options.UseRegex == RegexMode.UseRegex;
 			}
 		}
 
@@ -825,14 +825,14 @@ namespace CybeRix.Greplace.MainFormPanels {
 		public Regex GrepRegex {
 			get {
 				switch (Options.UseRegex) {
-					case RegexMode.Normal:
+					case RegexMode.PlainText:
 						return new Regex(Regex.Escape(GrepText), DefaultRegexOption);
-					case RegexMode.EscapeCharacters:
+					case RegexMode.UseEscape:
 						// Line breaks are dropped, escape sequences are turned into real
 						// characters, and then everything is escaped again so it matches
 						// literally. For example, typing a\tb matches "a", a tab, then "b".
 						return new Regex(Regex.Escape(Regex.Unescape(GrepText.Replace(Environment.NewLine, ""))), DefaultRegexOption);
-					case RegexMode.NetFramework:
+					case RegexMode.UseRegex:
 						// Line breaks typed in the multi-line box are removed, so a pattern can be
 						// wrapped over several lines without changing its meaning.
 						return new Regex(GrepText.Replace(Environment.NewLine, ""), DefaultRegexOption);
@@ -944,13 +944,13 @@ namespace CybeRix.Greplace.MainFormPanels {
 		public IReplacer Replacer {
 			get {
 				switch( Options.UseRegex ) {
-					case RegexMode.Normal:
-						// In Normal mode the text is used exactly as typed, line breaks included.
+					case RegexMode.PlainText:
+						// In plain-text mode the text is used exactly as typed, line breaks included.
 						// This differs from the other two modes.
 						return new PlainReplacer(ReplaceText);
-					case RegexMode.EscapeCharacters:
+					case RegexMode.UseEscape:
 						return new PlainReplacer(Regex.Unescape(ReplaceText.Replace(Environment.NewLine, "")));
-					case RegexMode.NetFramework:
+					case RegexMode.UseRegex:
 						ComplexEvaluatorReplacer replacer = new ComplexEvaluatorReplacer(new PlainEvaluator());
 						// Parse can throw on malformed replacement syntax. ValidateReplaceText
 						// relies on that exception to flag the field.

@@ -273,6 +273,25 @@ namespace CybeRix.Greplace.ProgressDialogs
 		}
 
 		/// <summary>
+		/// Closes the dialog on its own thread once WorkProcedure has ended, first showing the
+		/// error that ended it, if any. Canceled is set before Close, so OnClosing lets this close
+		/// through instead of taking it as a first close request. A dialog that a second Cancel has
+		/// already closed is left alone.
+		/// </summary>
+		protected void EndWork(Exception error)
+		{
+			try {
+				this.BeginInvoke(new MethodInvoker(delegate {
+					if(error!=null)
+						MessageBox.Show(this, error.Message);
+					GreplaceOption.Canceled = true;
+					this.Close();
+				}));
+			} catch(InvalidOperationException) {
+			}
+		}
+
+		/// <summary>
 		/// ディレクトリ以下のファイル数を数え、startTime、ProcessedFileCount、MaxFileCount を設定する
 		/// </summary>
 		protected void CountFiles()

@@ -1,0 +1,77 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+using CybeRix.Greplace.GreppedDatas;
+
+namespace CybeRix.Greplace.ProgressDialogs
+{
+	/// <summary>
+	/// Fills the main window's result list with the replaceable folders, files and matches of the
+	/// last grep.
+	/// </summary>
+	public class RegisterResultProgressDialog : ProgressDialog
+	{
+		/// <summary>
+		/// Rows of the path being walked, added together when the next path starts.
+		/// </summary>
+		private ArrayList pending = new ArrayList();
+
+		public RegisterResultProgressDialog()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Only this dialog's own texts (title, operation, status) come from its resources.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(RegisterResultProgressDialog));
+			resources.ApplyResources(this, "$this");
+			this.Name = "RegisterResultProgressDialog";
+		}
+
+		/// <summary>
+		/// Walks the tree in list order (each path, its name matches, then its contents). The
+		/// rows go in one path at a time on the window's thread, so a cancel keeps those added.
+		/// </summary>
+		protected override void WorkProcedure()
+		{
+			Exception error = null;
+			try {
+				GreplaceOption.Canceled = false;
+				CountFiles();
+				GreplaceOption.GrepRoot.Foreach(new ScanGreppedData(this.Register));
+			} catch(CanceledException) {
+			} catch(Exception ex) {
+				error = ex;
+			} finally {
+				AddPending();
+				EndWork(error);
+			}
+		}
+
+		private void Register(GreppedData data)
+		{
+			if(data is GreppedPath) {
+				AddPending();
+				GreplaceOption.ProcessingPath = (GreppedPath)data;
+				GreplaceOption.CheckCancel();
+			}
+			// Plain pieces between matches and paths without matches are not listed.
+			if(data.CanReplace)
+				pending.Add(data);
+		}
+
+		private void AddPending()
+		{
+			if(pending.Count == 0)
+				return;
+			GreppedData[] datas = (GreppedData[])pending.ToArray(typeof(GreppedData));
+			pending.Clear();
+			GrepResultListView list = GreplaceApplication.MainForm.GrepResultList;
+			list.Invoke(new MethodInvoker(delegate { list.AddRange(datas); }));
+		}
+	}
+}

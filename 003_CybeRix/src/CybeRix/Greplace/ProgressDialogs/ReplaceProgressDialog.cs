@@ -1,0 +1,47 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace CybeRix.Greplace.ProgressDialogs
+{
+	/// <summary>
+	/// Writes the checked replacements of the last grep.
+	/// </summary>
+	public class ReplaceProgressDialog : ProgressDialog
+	{
+		public ReplaceProgressDialog()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Only this dialog's own texts (title, operation, status) come from its resources.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(ReplaceProgressDialog));
+			resources.ApplyResources(this, "$this");
+			this.Name = "ReplaceProgressDialog";
+		}
+
+		/// <summary>
+		/// Replaces in the tree of the last grep. The results are evaluated again even after a
+		/// cancel, so rows already replaced no longer count as replaceable.
+		/// </summary>
+		protected override void WorkProcedure()
+		{
+			Exception error = null;
+			try {
+				GreplaceOption.Canceled = false;
+				CountFiles();
+				GreplaceOption.GrepRoot.Replace();
+			} catch(CanceledException) {
+			} catch(Exception ex) {
+				error = ex;
+			} finally {
+				GreplaceOption.GrepRoot.UpdateResult();
+				EndWork(error);
+			}
+		}
+	}
+}
