@@ -47,7 +47,8 @@ namespace CybeRix.Greplace.StandardPlugin
 			TRADITIONAL_CHINESE = 0x04000000,         // map simplified chinese to traditional chinese
 		}
 
-		[DllImport("kernel32.dll")]
+		// The wide form: the buffer counts characters, so a widened text fits whatever the platform's ANSI code page.
+		[DllImport("kernel32.dll", CharSet = CharSet.Unicode, EntryPoint = "LCMapStringW")]
 		private static extern int LCMapString ( int Locale, LCMAP dwMapFlags, string lpSrcStr,
 			int cchSrc, StringBuilder lpDestStr, int cchDest );
 

@@ -174,52 +174,6 @@ int LCMapStringW(DWORD locale, DWORD flags, const UChar *src, int cchSrc, UChar 
 	return result <= cchDest ? result : 0;
 }
 
-/* The form the plug-in's declaration binds (CharSet Ansi, which Mono marshals as UTF-8):
- * cchSrc and cchDest count bytes. */
-int LCMapString(DWORD locale, DWORD flags, const char *src, int cchSrc, char *dst, int cchDest)
-{
-	UErrorCode status = U_ZERO_ERROR;
-	int32_t length = 0, size = 0;
-	int terminated = cchSrc < 0, result, fit;
-	UChar *text;
-	char *utf8;
-
-	if (src == NULL || cchDest < 0 || !flags_known(flags))
-		return 0;
-	u_strFromUTF8(NULL, 0, &length, src, cchSrc, &status);
-	if ((text = malloc((length + 1) * sizeof(UChar))) == NULL)
-		return 0;
-	status = U_ZERO_ERROR;
-	u_strFromUTF8(text, length + 1, &length, src, cchSrc, &status);
-	if (U_FAILURE(status) || !map_text(flags, &text, &length)) {
-		free(text);
-		return 0;
-	}
-	status = U_ZERO_ERROR;
-	u_strToUTF8(NULL, 0, &size, text, length, &status);
-	if ((utf8 = malloc(size + 1)) == NULL) {
-		free(text);
-		return 0;
-	}
-	status = U_ZERO_ERROR;
-	u_strToUTF8(utf8, size + 1, &size, text, length, &status);
-	free(text);
-	result = size + terminated;
-	if (cchDest == 0) {
-		free(utf8);
-		return result;
-	}
-	/* What fits ends on a whole character. */
-	fit = result <= cchDest ? size : cchDest - terminated;
-	while (fit > 0 && fit < size && (utf8[fit] & 0xC0) == 0x80)
-		fit--;
-	memcpy(dst, utf8, fit > 0 ? fit : 0);
-	if (terminated)
-		dst[fit > 0 ? fit : 0] = '\0';
-	free(utf8);
-	return result <= cchDest ? result : 0;
-}
-
 /* Windows code pages whose iconv names are not "CP" and the number. */
 static const struct {
 	int number;

@@ -4,4 +4,3 @@ $(OUT)/Plugins/libmp3infp.so: mp3infp/mp3infp.c
 	@mkdir -p $(@D)
 	$(CC) $(CFLAGS) -o $@ $< -ltag_c
 # A plain "make" builds every stand-in, not only the first rule the included files give.
-.DEFAULT_GOAL := all
