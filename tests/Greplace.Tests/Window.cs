@@ -1,0 +1,135 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CybeRix.Greplace;
+using Xunit;
+
+namespace Greplace.Tests
+{
+	/// <summary>
+	/// Each window test is a scenario, a static method taking a Window, run in a process of its own: this test
+	/// assembly started from out/ with the window program's command line. There it starts the window program
+	/// through its own Main, as the program starts, and reaches the main window's controls by their field names.
+	/// </summary>
+	public sealed class Window : IDisposable
+	{
+		/// <summary>Runs the scenario of the calling test class in its own process and fails with its output.</summary>
+		public static void Run(Type type, string scenario, string arguments = "")
+		{
+			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Programs.Out, "Greplace.Tests.exe") + "\" " + arguments);
+			info.UseShellExecute = false;
+			info.RedirectStandardOutput = true;
+			info.RedirectStandardError = true;
+			info.EnvironmentVariables["GREPLACE_SCENARIO"] = type.FullName + "." + scenario;
+			using (Process process = Process.Start(info))
+			{
+				var error = process.StandardError.ReadToEndAsync();
+				string output = process.StandardOutput.ReadToEnd();
+				if (!process.WaitForExit(180000))
+					process.Kill();
+				Assert.True(process.ExitCode == 0, output + error.Result);
+			}
+		}
+
+		static int Main()
+		{
+			string name = Environment.GetEnvironmentVariable("GREPLACE_SCENARIO");
+			int dot = name.LastIndexOf('.');
+			MethodInfo scenario = typeof(Window).Assembly.GetType(name.Substring(0, dot))
+				.GetMethod(name.Substring(dot + 1), BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+			try
+			{
+				using (Window window = new Window())
+					scenario.Invoke(null, new object[] { window });
+				return 0;
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e);
+				return 1;
+			}
+		}
+
+		public readonly GreplaceMainForm Form;
+		readonly Thread thread;
+		Exception error;
+
+		Window()
+		{
+			MethodInfo main = typeof(GreplaceApplication).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+			thread = new Thread(() =>
+			{
+				try { main.Invoke(null, new object[] { new string[0] }); }
+				catch (Exception e) { error = e; }
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			for (int i = 0; i < 600 && error == null; i++)
+			{
+				GreplaceMainForm form = GreplaceApplication.MainForm;
+				if (form != null && form.IsHandleCreated && form.Visible)
+				{
+					Form = form;
+					return;
+				}
+				Thread.Sleep(100);
+			}
+			throw new Exception("The main window did not open.", error);
+		}
+
+		/// <summary>A field of the main window, or of a field of it: "settingPanel.comboBox_root".</summary>
+		public T Get<T>(string path)
+		{
+			object owner = Form;
+			foreach (string name in path.Split('.'))
+			{
+				FieldInfo field = null;
+				for (Type type = owner.GetType(); field == null && type != null; type = type.BaseType)
+					field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				owner = field.GetValue(owner);
+			}
+			return (T)owner;
+		}
+
+		/// <summary>Runs on the window's thread.</summary>
+		public T Do<T>(Func<T> action)
+		{
+			return (T)Form.Invoke(action);
+		}
+
+		public void Do(Action action)
+		{
+			Form.Invoke(action);
+		}
+
+		/// <summary>Clicks a menu item of the main window, as a person picks it.</summary>
+		public void Click(string menuItem)
+		{
+			Do(() => Get<MenuItem>(menuItem).PerformClick());
+		}
+
+		/// <summary>Waits until the condition, checked on the window's thread, holds.</summary>
+		public void WaitFor(Func<bool> condition, int seconds = 60)
+		{
+			for (int i = 0; i < seconds * 10; i++)
+			{
+				if (Do(condition)) return;
+				Thread.Sleep(100);
+			}
+			throw new TimeoutException();
+		}
+
+		/// <summary>Closes the window; the program then saves its configuration and Main returns.</summary>
+		public void Dispose()
+		{
+			if (thread.IsAlive)
+				Form.BeginInvoke(new Action(Form.Close));
+			thread.Join(60000);
+			if (error != null)
+				throw new Exception("The window program failed.", error);
+		}
+	}
+}
