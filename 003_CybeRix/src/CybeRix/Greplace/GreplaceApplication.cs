@@ -139,7 +139,8 @@ namespace CybeRix.Greplace {
       using(Greplace.ConfirmDialogs.ConfirmReplaceDialog dialog = type == ReplaceType.File ? (Greplace.ConfirmDialogs.ConfirmReplaceDialog)new Greplace.ConfirmDialogs.ConfirmReplaceFileDialog() : new Greplace.ConfirmDialogs.ConfirmReplaceDirectoryDialog()) {
         dialog.CurrentPath = currentFile;
         dialog.NewPath = newFile;
-        switch(dialog.ShowDialog(MainForm.ProgressDialog)) {
+        // This runs on the progress dialog's work thread; the dialog is shown on the window's.
+        switch((DialogResult)MainForm.Invoke(new Func<IWin32Window, DialogResult>(dialog.ShowDialog), MainForm.ProgressDialog)) {
           case DialogResult.Cancel:
             // The shared cancel flag is set before throwing so code that checks the flag also
             // stops.
@@ -160,7 +161,7 @@ namespace CybeRix.Greplace {
     public override OverwriteBehavior ConfirmOverwrite(OverwriteType type, string filePath, out bool forAll) {
       using(Greplace.ConfirmDialogs.ConfirmOverwriteDialog dialog = type == OverwriteType.Readonly ? (Greplace.ConfirmDialogs.ConfirmOverwriteDialog)new Greplace.ConfirmDialogs.ConfirmOverwriteReadonlyDialog() : type == OverwriteType.Hidden ? (Greplace.ConfirmDialogs.ConfirmOverwriteDialog)new Greplace.ConfirmDialogs.ConfirmOverwriteHiddenDialog() : new Greplace.ConfirmDialogs.ConfirmOverwriteUpdatedDialog()) {
         dialog.FilePath = filePath;
-        switch(dialog.ShowDialog(MainForm.ProgressDialog)) {
+        switch((DialogResult)MainForm.Invoke(new Func<IWin32Window, DialogResult>(dialog.ShowDialog), MainForm.ProgressDialog)) {
           case DialogResult.Cancel:
             GreplaceOption.Canceled = true;
             throw new CanceledException();

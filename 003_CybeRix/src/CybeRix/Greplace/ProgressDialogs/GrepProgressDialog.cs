@@ -34,7 +34,8 @@ namespace CybeRix.Greplace.ProgressDialogs
 			try {
 				GreplaceOption.Canceled = false;
 				GreplaceOption.GrepRoot.SearchFile();
-				CountFiles();
+				// Counting sets the bar, so it runs on the window's thread.
+				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
 				GreplaceOption.GrepRoot.Grep();
 			} catch(CanceledException) {
 			} catch(Exception ex) {

@@ -343,7 +343,9 @@ namespace CybeRix.Greplace.ProgressDialogs
 			// flood the UI, but every call still counts one processed file.
 			if((DateTime.Now-this.previousPathChangedTime).TotalMilliseconds>100) {
 				GreppedPath g = GreplaceOption.ProcessingPath;
-				this.label_processing.Text = g.RelativePathBeforeReplace;
+				// This runs on the work thread, so the label is set on the dialog's own thread.
+				string path = g.RelativePathBeforeReplace;
+				this.BeginInvoke(new MethodInvoker(delegate { this.label_processing.Text = path; }));
 
 				this.previousPathChangedTime = DateTime.Now;
 			}

@@ -13,9 +13,11 @@ namespace CybeRix.Greplace.ProgressDialogs
 	public class RegisterResultProgressDialog : ProgressDialog
 	{
 		/// <summary>
-		/// Rows of the path being walked, added together when the next path starts.
+		/// Rows waiting to be added; they go in a batch at a time, since each addition lays the
+		/// whole list out again.
 		/// </summary>
 		private ArrayList pending = new ArrayList();
+		private const int BatchSize = 1000;
 
 		public RegisterResultProgressDialog()
 		{
@@ -34,14 +36,15 @@ namespace CybeRix.Greplace.ProgressDialogs
 
 		/// <summary>
 		/// Walks the tree in list order (each path, its name matches, then its contents). The
-		/// rows go in one path at a time on the window's thread, so a cancel keeps those added.
+		/// rows go in on the window's thread, and a cancel still adds those already walked.
 		/// </summary>
 		protected override void WorkProcedure()
 		{
 			Exception error = null;
 			try {
 				GreplaceOption.Canceled = false;
-				CountFiles();
+				// Counting sets the bar, so it runs on the window's thread.
+				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
 				GreplaceOption.GrepRoot.Foreach(new ScanGreppedData(this.Register));
 			} catch(CanceledException) {
 			} catch(Exception ex) {
@@ -55,7 +58,8 @@ namespace CybeRix.Greplace.ProgressDialogs
 		private void Register(GreppedData data)
 		{
 			if(data is GreppedPath) {
-				AddPending();
+				if(pending.Count >= BatchSize)
+					AddPending();
 				GreplaceOption.ProcessingPath = (GreppedPath)data;
 				GreplaceOption.CheckCancel();
 			}

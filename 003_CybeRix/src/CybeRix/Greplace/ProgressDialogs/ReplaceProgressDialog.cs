@@ -33,13 +33,15 @@ namespace CybeRix.Greplace.ProgressDialogs
 			Exception error = null;
 			try {
 				GreplaceOption.Canceled = false;
-				CountFiles();
+				// Counting sets the bar, so it runs on the window's thread.
+				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
 				GreplaceOption.GrepRoot.Replace();
 			} catch(CanceledException) {
 			} catch(Exception ex) {
 				error = ex;
 			} finally {
-				GreplaceOption.GrepRoot.UpdateResult();
+				// The results feed the main window's list, so they are evaluated on its thread.
+				GreplaceApplication.MainForm.Invoke(new MethodInvoker(GreplaceOption.GrepRoot.UpdateResult));
 				EndWork(error);
 			}
 		}

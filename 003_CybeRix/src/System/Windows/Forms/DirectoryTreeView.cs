@@ -77,7 +77,10 @@ namespace System.Windows.Forms
 				if (SelectedNode == node)
 					OnSelectedPathChanged(EventArgs.Empty);
 				SelectedNode = node;
-				node.EnsureVisible();
+				// Scrolling works only once the tree is on screen, so it waits for the messages
+				// of the showing to be handled.
+				if (IsHandleCreated)
+					BeginInvoke(new MethodInvoker(node.EnsureVisible));
 			}
 		}
 

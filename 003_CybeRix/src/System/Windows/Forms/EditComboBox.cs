@@ -63,6 +63,7 @@ namespace System.Windows.Forms
 				lineCount = value;
 				textBox.Multiline = textBox.AcceptsReturn = value > 1;
 				ItemHeight = lineHeight * value;
+				Height = ItemHeight + 6;
 				PlaceTextBox();
 			}
 		}
@@ -117,6 +118,23 @@ namespace System.Windows.Forms
 				TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.NoPrefix);
 			e.DrawFocusRectangle();
 			base.OnDrawItem(e);
+		}
+
+		/// <summary>
+		/// The box is always as tall as one entry plus its border, whatever height is asked for.
+		/// </summary>
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			base.SetBoundsCore(x, y, width, ItemHeight + 6, specified & ~BoundsSpecified.Height);
+		}
+
+		/// <summary>
+		/// Frames the whole box, which is taller than the one-line frame a drawn combo box gets.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.Sunken);
 		}
 
 		protected override void OnResize(EventArgs e)
