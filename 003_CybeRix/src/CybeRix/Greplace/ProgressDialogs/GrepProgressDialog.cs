@@ -32,18 +32,21 @@ namespace CybeRix.Greplace.ProgressDialogs
 		{
 			Exception error = null;
 			try {
-				GreplaceOption.Canceled = false;
-				GreplaceOption.GrepRoot.SearchFile();
-				// Counting sets the bar, so it runs on the window's thread.
-				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
-				GreplaceOption.GrepRoot.Grep();
-			} catch(CanceledException) {
+				try {
+					GreplaceOption.Canceled = false;
+					GreplaceOption.GrepRoot.SearchFile();
+					// Counting sets the bar, so it runs on the window's thread.
+					GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
+					GreplaceOption.GrepRoot.Grep();
+				} catch(CanceledException) {
+				} finally {
+					GreplaceOption.GrepRoot.UpdateResult();
+				}
 			} catch(Exception ex) {
+				// An error would end the whole program on this thread, so it is shown instead.
 				error = ex;
-			} finally {
-				GreplaceOption.GrepRoot.UpdateResult();
-				EndWork(error);
 			}
+			EndWork(error);
 		}
 	}
 }

@@ -42,17 +42,20 @@ namespace CybeRix.Greplace.ProgressDialogs
 		{
 			Exception error = null;
 			try {
-				GreplaceOption.Canceled = false;
-				// Counting sets the bar, so it runs on the window's thread.
-				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
-				GreplaceOption.GrepRoot.Foreach(new ScanGreppedData(this.Register));
-			} catch(CanceledException) {
+				try {
+					GreplaceOption.Canceled = false;
+					// Counting sets the bar, so it runs on the window's thread.
+					GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
+					GreplaceOption.GrepRoot.Foreach(new ScanGreppedData(this.Register));
+				} catch(CanceledException) {
+				} finally {
+					AddPending();
+				}
 			} catch(Exception ex) {
+				// An error would end the whole program on this thread, so it is shown instead.
 				error = ex;
-			} finally {
-				AddPending();
-				EndWork(error);
 			}
+			EndWork(error);
 		}
 
 		private void Register(GreppedData data)
