@@ -105,11 +105,13 @@ namespace CybeRix.Greplace {
 				key.Close();
 			}
 			else {
+				// Like the registry's key, the file is named after the type, so the version record
+				// and the data do not overwrite each other.
 				using (
 					FileStream stream = new FileStream(
 						Path.Combine(
 						System.Windows.Forms.Application.StartupPath,
-						ProductName + ".config"),
+						ProductName + "." + o.GetType().Name + ".config"),
 					FileMode.Create)
 					) {
 					s.Serialize(stream, o);
@@ -186,7 +188,7 @@ namespace CybeRix.Greplace {
 					FileStream stream = new FileStream(
 						Path.Combine(
 						System.Windows.Forms.Application.StartupPath,
-						ProductName + ".config"),
+						ProductName + "." + type.Name + ".config"),
 					FileMode.Open,
 					FileAccess.Read)
 					) {
