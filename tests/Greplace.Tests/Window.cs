@@ -9,6 +9,10 @@ using Xunit;
 
 namespace Greplace.Tests
 {
+	/// <summary>Window tests share the display and the configuration files beside the program: they run one at a time.</summary>
+	[CollectionDefinition("Window", DisableParallelization = true)]
+	public class WindowCollection { }
+
 	/// <summary>
 	/// Each window test is a scenario, a static method taking a Window, run in a process of its own: this test
 	/// assembly started from out/ with the window program's command line. There it starts the window program
