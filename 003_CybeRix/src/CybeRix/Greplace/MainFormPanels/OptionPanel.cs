@@ -487,6 +487,8 @@ namespace CybeRix.Greplace.MainFormPanels {
 				Encoding.UTF7,
 			});
 			comboBox_defaultEncoding.ValueMember = "EncodingName";
+			// .NET shows the value member when no display member is set; Mono needs it named.
+			comboBox_defaultEncoding.DisplayMember = "EncodingName";
 			DefaultEncoding = Encoding.Default;
 		}
 		

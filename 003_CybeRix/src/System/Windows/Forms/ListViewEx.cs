@@ -134,8 +134,12 @@ namespace System.Windows.Forms
 					// Work around column width flicker (only in details view).
 					if (View == View.Details  &&  Columns.Count > 0)
 					{
-						// Reset column width.
-						Columns[Columns.Count - 1].Width = -2;
+						// Reset column width: the last column fills the rest of the width. Mono reads
+						// -2 as the widest text's width and paints again on every change, so the
+						// rest is worked out here and set only when it differs.
+						int rest = ClientSize.Width;
+						for (int i = 0; i < Columns.Count - 1; i++) rest -= Columns[i].Width;
+						if (rest > 0 && Columns[Columns.Count - 1].Width != rest) Columns[Columns.Count - 1].Width = rest;
 					}
 					break;
 
