@@ -1271,10 +1271,10 @@ namespace CybeRix.Greplace
 						// 文字列を挿入する
 						TargetTextBox.SelectionStart=start+length;					//パフォーマンス対策：スクロールを発生させない（挿入文字列が長大な場合には無意味）
 						TargetTextBox.SelectionLength=0;							//パフォーマンス対策：スクロールを発生させない（挿入文字列が長大な場合には無意味）
-						// EM_REPLACESEL with wParam 1 lets the edit be undone. Because the caret
-						// was collapsed first, this inserts text and never overwrites the
-						// selection.
-						Win32.User.Methods.SendMessage(this.TargetTextBox.Handle, Win32.User.Message.EM_REPLACESEL, (IntPtr)1, strs[0]);
+						// SelectedText replaces the selection as EM_REPLACESEL does, which Mono's
+						// managed text box never receives. Because the caret was collapsed first,
+						// this inserts text and never overwrites the selection.
+						TargetTextBox.SelectedText = strs[0];
 						// カーソルを挿入後に戻す(選択解除＋ソフトリターン対策＋パフォーマンス対策）
 						TargetTextBox.Select(start + length + itemText.Length , 0);
 					}
@@ -1282,7 +1282,7 @@ namespace CybeRix.Greplace
 					{
 						// コンテキストメニューで選択した文字列を囲む
 						//  現在行よりも後ろに記載すると該当オプションが表示されない
-						Win32.User.Methods.SendMessage(this.TargetTextBox.Handle, Win32.User.Message.EM_REPLACESEL, (IntPtr)1, strs[0] + TargetTextBox.SelectedText + strs[1]);
+						TargetTextBox.SelectedText = strs[0] + TargetTextBox.SelectedText + strs[1];
 						// 挿入した文字列分選択を後ろにずらす
 						TargetTextBox.Select(start+strs[0].Length, length);
 					}
