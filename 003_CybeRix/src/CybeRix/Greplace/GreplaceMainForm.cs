@@ -1109,7 +1109,9 @@ namespace CybeRix.Greplace
 		{
 			try
 			{
-				Process.Start( new ProcessStartInfo( BackupDirectory ) );
+				// Mono 6 no longer hands a folder or an address to the desktop's opener by
+				// itself (shell execute fails), so the opener it used, xdg-open, is named.
+				Process.Start( new ProcessStartInfo( "xdg-open", "\"" + BackupDirectory + "\"" ) );
 			}
 			catch( Exception ex )
 			{
@@ -1153,7 +1155,7 @@ namespace CybeRix.Greplace
 		{
 			try
 			{
-				Process.Start( new ProcessStartInfo( TextResource.Load( "Regex_Reference" ) ) );
+				Process.Start( new ProcessStartInfo( "xdg-open", "\"" + TextResource.Load( "Regex_Reference" ) + "\"" ) );
 			}
 			catch( Exception ex )
 			{
