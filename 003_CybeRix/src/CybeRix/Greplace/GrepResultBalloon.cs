@@ -368,6 +368,10 @@ namespace CybeRix.Greplace
 					richTextBox_beforeReplace.Text += text;
 				}
 
+				// Mono keeps a selection's colour only in a box that has its window already.
+				_ = richTextBox_beforeReplace.Handle;
+				_ = richTextBox_afterReplace.Handle;
+
 				// This is a running character offset into the box text. For example, with behind
 				// "ab", match "xyz" and ahead "c", the loop selects (0,2), then (2,3), then (5,1).
 				int selectionStart = 0;
