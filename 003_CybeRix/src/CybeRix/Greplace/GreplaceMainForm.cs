@@ -1381,6 +1381,11 @@ namespace CybeRix.Greplace
 			if( this.GrepResultList.Items.Count == 0 )
 				return;
 
+			// While a progress dialog works on the tree, its thread owns it; the replace
+			// dialog evaluates the results itself when it ends.
+			if( this.progressDialog != null )
+				return;
+
 			//	オプションが不正。
 			if( !this.Settings.ValidateDirectory() | !this.Settings.ValidateReplaceText() )
 				return;
