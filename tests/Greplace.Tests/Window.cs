@@ -31,10 +31,11 @@ namespace Greplace.Tests
 			using (Process process = Process.Start(info))
 			{
 				var error = process.StandardError.ReadToEndAsync();
-				string output = process.StandardOutput.ReadToEnd();
+				var output = process.StandardOutput.ReadToEndAsync();
 				if (!process.WaitForExit(180000))
 					process.Kill();
-				Assert.True(process.ExitCode == 0, output + error.Result);
+				process.WaitForExit();
+				Assert.True(process.ExitCode == 0, output.Result + error.Result);
 			}
 		}
 
@@ -60,21 +61,27 @@ namespace Greplace.Tests
 		public readonly GreplaceMainForm Form;
 		readonly Thread thread;
 		Exception error;
+		volatile bool idle;
 
 		Window()
 		{
 			MethodInfo main = typeof(GreplaceApplication).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
 			thread = new Thread(() =>
 			{
+				// Mono shows the window before Load has run, and until then a call from another thread can run on
+				// that thread; the message loop's first idle time comes after Load, when the window is ready.
+				System.Windows.Forms.Application.Idle += (sender, e) => idle = GreplaceApplication.MainForm != null;
 				try { main.Invoke(null, new object[] { new string[0] }); }
 				catch (Exception e) { error = e; }
 			});
 			thread.SetApartmentState(ApartmentState.STA);
+			// A window left open by a failed scenario does not keep the process alive.
+			thread.IsBackground = true;
 			thread.Start();
 			for (int i = 0; i < 600 && error == null; i++)
 			{
 				GreplaceMainForm form = GreplaceApplication.MainForm;
-				if (form != null && form.IsHandleCreated && form.Visible)
+				if (form != null && idle && form.Visible)
 				{
 					Form = form;
 					return;
