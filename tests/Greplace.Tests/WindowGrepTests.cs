@@ -11,6 +11,7 @@ using Xunit;
 namespace Greplace.Tests
 {
 	/// <summary>Search and replace from the window (issue 6), run under Xvfb from the program's own start.</summary>
+	[Collection("Window")]
 	public class WindowGrepTests
 	{
 		const string Options = " /grep-target:Both /recursive /file-patterns:* /default-encoding:utf-8 /detect-encoding:false";
