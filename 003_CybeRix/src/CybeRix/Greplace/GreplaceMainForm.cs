@@ -991,6 +991,10 @@ namespace CybeRix.Greplace
 				;
 			}
 
+			// The option panel fills its encoding list, and selects the system's, only once its
+			// handle exists, after the constructor has set the saved encoding.
+			this.Options.DefaultEncoding = Encoding.GetEncoding( Application.GrepSettings.DefaultEncoding );
+
 			base.OnLoad( e );
 		}
 
