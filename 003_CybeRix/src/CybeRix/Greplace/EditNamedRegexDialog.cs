@@ -372,6 +372,9 @@ namespace CybeRix.Greplace
 				}
 				catch
 				{
+					// A pattern that does not parse keeps the dialog open too, with its "!" shown.
+					this.linkLabel_regex_validator.Visible = true;
+					e.Cancel = true;
 				}
 			}
         }

@@ -103,14 +103,15 @@ namespace CybeRix.Greplace {
               }
             } catch {}
             // Every loaded user hive is cleaned as well, since the uninstaller may run as another
-            // account; hives without access are skipped.
+            // account; hives without access are skipped. Each is opened for writing, which deleting
+            // a subkey needs.
             foreach(string subKey in Registry.Users.GetSubKeyNames()) {
               try {
-                Registry.Users.OpenSubKey(subKey).DeleteSubKeyTree(@"Software\CybeRix\Greplace");
+                Registry.Users.OpenSubKey(subKey, true).DeleteSubKeyTree(@"Software\CybeRix\Greplace");
               } catch {}
               try {
                 if(Registry.Users.OpenSubKey(subKey).OpenSubKey(@"Software\CybeRix").SubKeyCount == 0) {
-                  Registry.Users.OpenSubKey(subKey).DeleteSubKey(@"Software\CybeRix");
+                  Registry.Users.OpenSubKey(subKey, true).DeleteSubKey(@"Software\CybeRix");
                 }
               } catch {}
             }
