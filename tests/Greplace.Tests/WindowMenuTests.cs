@@ -163,17 +163,19 @@ namespace Greplace.Tests
 		{
 			RegexReferrer referrer = w.Form.Settings.RegexReferrer;
 			TextBox grep = w.Get<EditComboBox>("settingPanel.comboBox_grepText").TextBox;
+			// Reading a menu the first time builds both, which is the window thread's work.
+			ContextMenu grepMenu = w.Do(() => referrer.GrepTextMenu);
 			w.Do(() => w.Form.Options.UseRegex = RegexMode.UseRegex);
-			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), referrer.GrepTextMenu);
+			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), grepMenu);
 			w.Do(() =>
 			{
 				w.Form.Settings.GrepText = "abc";
 				grep.Select(1, 1);
-				Pick(Item(referrer.GrepTextMenu, "Groups", "Group"));
+				Pick(Item(grepMenu, "Groups", "Group"));
 				grep.Select(0, 0);
 			});
-			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), referrer.GrepTextMenu);
-			w.Do(() => Pick(Item(referrer.GrepTextMenu, "Character Classes", "Digit")));
+			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), grepMenu);
+			w.Do(() => Pick(Item(grepMenu, "Character Classes", "Digit")));
 			Assert.Equal("\\da(b)c", w.Do(() => w.Form.Settings.GrepText));
 			Show(w, () => Invoke(w.Form.Settings, "linkLabel_replaceText_refer_LinkClicked"), referrer.ReplaceTextMenu);
 			w.Do(() => Pick(Item(referrer.ReplaceTextMenu, "Substitutions", "Group 1")));
@@ -181,8 +183,8 @@ namespace Greplace.Tests
 
 			// Presets ▸ Edit... lists the presets; Add... and Edit... open the editor, whose "!" links flag an empty field
 			// or a bad pattern, which OK does not take.
-			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), referrer.GrepTextMenu);
-			Later(w, () => Pick(Item(referrer.GrepTextMenu, "Presets", "Edit...")));
+			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), grepMenu);
+			Later(w, () => Pick(Item(grepMenu, "Presets", "Edit...")));
 			Form presets = Dialog(w);
 			ListView list = Field<ListView>(presets, "listView_regexList");
 			foreach (string name in new[] { "Year", "Word" })
@@ -210,8 +212,8 @@ namespace Greplace.Tests
 			Press(w, presets, "OK");
 			w.WaitFor(() => OpenForms().Length == 1);
 
-			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), referrer.GrepTextMenu);
-			w.Do(() => Pick(Item(referrer.GrepTextMenu, "Presets", "Year")));
+			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), grepMenu);
+			w.Do(() => Pick(Item(grepMenu, "Presets", "Year")));
 			Assert.Equal("(19|20)\\d\\d", w.Do(() => w.Form.Settings.GrepText));
 
 			// The presets survive a restart (Language ▸ English, Yes).
@@ -343,11 +345,13 @@ namespace Greplace.Tests
 		/// </summary>
 		static void Restart(Window w, string language, Action<GreplaceMainForm> check)
 		{
+			// The new window is ready at its first idle time, as the harness waits for its own.
+			GreplaceMainForm next = null;
+			w.Do(() => System.Windows.Forms.Application.Idle += (sender, e) => next = GreplaceApplication.MainForm != w.Form ? GreplaceApplication.MainForm : null);
 			Later(w, w.Get<MenuItem>(language).PerformClick);
 			Press(w, Dialog(w), "Yes");
-			GreplaceMainForm next = null;
-			for (int i = 0; i < 600 && !(next != null && next != w.Form && next.Visible && next.IsHandleCreated); i++, System.Threading.Thread.Sleep(100))
-				next = GreplaceApplication.MainForm;
+			for (int i = 0; i < 600 && next == null; i++)
+				System.Threading.Thread.Sleep(100);
 			try
 			{
 				next.Invoke(new Action(() => check(next)));
@@ -355,7 +359,7 @@ namespace Greplace.Tests
 			finally
 			{
 				next.BeginInvoke(new Action(next.Close));
-				((System.Threading.Thread)Field<object>(w, "thread")).Join(60000);
+				Field<System.Threading.Thread>(w, "thread").Join(60000);
 			}
 		}
 
