@@ -6,6 +6,8 @@ using Xunit;
 namespace Greplace.Tests
 {
 	/// <summary>The console program's replace jobs (issue 3), run as a user runs them.</summary>
+	/// <remarks>In the window collection: the window's Clear backup files empties the Backup folder these tests use.</remarks>
+	[Collection("Window")]
 	public class ConsoleReplaceTests
 	{
 		static string Read(string root, string path)
