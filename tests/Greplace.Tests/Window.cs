@@ -39,6 +39,31 @@ namespace Greplace.Tests
 			}
 		}
 
+		/// <summary>
+		/// Runs the scenarios in sequence from no saved configuration, so each sees what the one before saved,
+		/// and removes what they saved.
+		/// </summary>
+		public static void RunFresh(Type type, string arguments, params string[] scenarios)
+		{
+			DeleteConfiguration();
+			try
+			{
+				foreach (string scenario in scenarios)
+					Run(type, scenario, arguments);
+			}
+			finally
+			{
+				DeleteConfiguration();
+			}
+		}
+
+		static void DeleteConfiguration()
+		{
+			foreach (string file in Directory.GetFiles(Programs.Out, "Greplace.*.config"))
+				if (!file.EndsWith(".exe.config"))
+					File.Delete(file);
+		}
+
 		static int Main()
 		{
 			string name = Environment.GetEnvironmentVariable("GREPLACE_SCENARIO");

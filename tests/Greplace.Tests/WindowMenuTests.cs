@@ -19,22 +19,7 @@ namespace Greplace.Tests
 		/// </summary>
 		static void Run(string scenario)
 		{
-			DeleteConfiguration();
-			try
-			{
-				Window.Run(typeof(WindowMenuTests), scenario);
-			}
-			finally
-			{
-				DeleteConfiguration();
-			}
-		}
-
-		static void DeleteConfiguration()
-		{
-			foreach (string file in Directory.GetFiles(Programs.Out, "Greplace.*.config"))
-				if (!file.EndsWith(".exe.config"))
-					File.Delete(file);
+			Window.RunFresh(typeof(WindowMenuTests), "", scenario);
 		}
 
 		[Fact]

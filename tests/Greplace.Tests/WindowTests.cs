@@ -19,29 +19,9 @@ namespace Greplace.Tests
 			get { return Environment.GetEnvironmentVariable("GREPLACE_TEST_ROOT"); }
 		}
 
-		/// <summary>
-		/// Runs the scenarios in turn from a first start: the configuration the window saves beside the program,
-		/// out/Greplace.*.config, is shared by every window test, so it is removed before and after.
-		/// </summary>
 		static void RunFresh(string commandLine, params string[] scenarios)
 		{
-			DeleteConfiguration();
-			try
-			{
-				foreach (string scenario in scenarios)
-					Window.Run(typeof(WindowTests), scenario, commandLine);
-			}
-			finally
-			{
-				DeleteConfiguration();
-			}
-		}
-
-		static void DeleteConfiguration()
-		{
-			foreach (string file in Directory.GetFiles(Programs.Out, "Greplace.*.config"))
-				if (!file.EndsWith(".exe.config"))
-					File.Delete(file);
+			Window.RunFresh(typeof(WindowTests), commandLine, scenarios);
 		}
 
 		[Fact]
