@@ -30,23 +30,16 @@ namespace CybeRix.Greplace.ProgressDialogs
 		/// </summary>
 		protected override void WorkProcedure()
 		{
-			Exception error = null;
 			try {
-				try {
-					GreplaceOption.Canceled = false;
-					GreplaceOption.GrepRoot.SearchFile();
-					// Counting sets the bar, so it runs on the window's thread.
-					GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
-					GreplaceOption.GrepRoot.Grep();
-				} catch(CanceledException) {
-				} finally {
-					GreplaceOption.GrepRoot.UpdateResult();
-				}
-			} catch(Exception ex) {
-				// An error would end the whole program on this thread, so it is shown instead.
-				error = ex;
+				GreplaceOption.Canceled = false;
+				GreplaceOption.GrepRoot.SearchFile();
+				// Counting sets the bar, so it runs on the window's thread.
+				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
+				GreplaceOption.GrepRoot.Grep();
+			} catch(CanceledException) {
+			} finally {
+				GreplaceOption.GrepRoot.UpdateResult();
 			}
-			EndWork(error);
 		}
 	}
 }

@@ -244,7 +244,7 @@ namespace CybeRix.Greplace.ProgressDialogs
 			if(GreplaceOption.RootDirectory!=null) {
 				this.label_root.Text = GreplaceOption.RootDirectory;
 
-				this.workThread = new Thread(new ThreadStart(this.WorkProcedure));
+				this.workThread = new Thread(new ThreadStart(this.RunWork));
 				this.WorkThread.Start();
 			}
 		}
@@ -273,13 +273,20 @@ namespace CybeRix.Greplace.ProgressDialogs
 		}
 
 		/// <summary>
-		/// Closes the dialog on its own thread once WorkProcedure has ended, first showing the
-		/// error that ended it, if any. Canceled is set before Close, so OnClosing lets this close
-		/// through instead of taking it as a first close request. A dialog that a second Cancel has
-		/// already closed is left alone.
+		/// Runs WorkProcedure on the work thread, then closes the dialog on its own thread, first
+		/// showing the error that ended the work, if any (on this thread it would end the whole
+		/// program). Canceled is set before Close, so OnClosing lets this close through instead of
+		/// taking it as a first close request. A dialog that a second Cancel has already closed is
+		/// left alone.
 		/// </summary>
-		protected void EndWork(Exception error)
+		private void RunWork()
 		{
+			Exception error = null;
+			try {
+				this.WorkProcedure();
+			} catch(Exception ex) {
+				error = ex;
+			}
 			try {
 				this.BeginInvoke(new MethodInvoker(delegate {
 					if(error!=null)

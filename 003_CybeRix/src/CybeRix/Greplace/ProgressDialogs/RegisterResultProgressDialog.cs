@@ -40,22 +40,15 @@ namespace CybeRix.Greplace.ProgressDialogs
 		/// </summary>
 		protected override void WorkProcedure()
 		{
-			Exception error = null;
 			try {
-				try {
-					GreplaceOption.Canceled = false;
-					// Counting sets the bar, so it runs on the window's thread.
-					GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
-					GreplaceOption.GrepRoot.Foreach(new ScanGreppedData(this.Register));
-				} catch(CanceledException) {
-				} finally {
-					AddPending();
-				}
-			} catch(Exception ex) {
-				// An error would end the whole program on this thread, so it is shown instead.
-				error = ex;
+				GreplaceOption.Canceled = false;
+				// Counting sets the bar, so it runs on the window's thread.
+				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
+				GreplaceOption.GrepRoot.Foreach(new ScanGreppedData(this.Register));
+			} catch(CanceledException) {
+			} finally {
+				AddPending();
 			}
-			EndWork(error);
 		}
 
 		private void Register(GreppedData data)

@@ -30,23 +30,16 @@ namespace CybeRix.Greplace.ProgressDialogs
 		/// </summary>
 		protected override void WorkProcedure()
 		{
-			Exception error = null;
 			try {
-				try {
-					GreplaceOption.Canceled = false;
-					// Counting sets the bar, so it runs on the window's thread.
-					GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
-					GreplaceOption.GrepRoot.Replace();
-				} catch(CanceledException) {
-				} finally {
-					// The results feed the main window's list, so they are evaluated on its thread.
-					GreplaceApplication.MainForm.Invoke(new MethodInvoker(GreplaceOption.GrepRoot.UpdateResult));
-				}
-			} catch(Exception ex) {
-				// An error would end the whole program on this thread, so it is shown instead.
-				error = ex;
+				GreplaceOption.Canceled = false;
+				// Counting sets the bar, so it runs on the window's thread.
+				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
+				GreplaceOption.GrepRoot.Replace();
+			} catch(CanceledException) {
+			} finally {
+				// The results feed the main window's list, so they are evaluated on its thread.
+				GreplaceApplication.MainForm.Invoke(new MethodInvoker(GreplaceOption.GrepRoot.UpdateResult));
 			}
-			EndWork(error);
 		}
 	}
 }
