@@ -58,7 +58,7 @@ namespace CybeRix.Greplace {
 			// items are added there alone.
 			var info = (AssemblyPluginInformationAttribute)item.Tag;
 			if (info.Url != null && info.Url != string.Empty) {
-				Process.Start(new ProcessStartInfo(info.Url));
+				Process.Start(new ProcessStartInfo("xdg-open", "\"" + info.Url + "\""));
 			}
 		}
 	}

@@ -406,7 +406,7 @@ namespace CybeRix.Greplace.ConfirmDialogs
 
 		private void linkLabel_open_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			Process.Start(new ProcessStartInfo(FilePath));
+			Process.Start(new ProcessStartInfo("xdg-open", "\"" + FilePath + "\""));
 		}
 
 		private void linkLabel_open_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)

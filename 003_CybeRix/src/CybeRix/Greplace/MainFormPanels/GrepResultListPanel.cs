@@ -211,7 +211,7 @@ namespace CybeRix.Greplace.MainFormPanels
 		/// </summary>
 		private void linkLabel_copyright_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://www.vendor.example/"));
+			System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"http://www.vendor.example/\""));
 		}
 
 		[Browsable(false)]

@@ -115,7 +115,7 @@ namespace System.Windows.Forms
 			// An empty Url opens nothing; the LinkClicked event still fires above.
 			if( Url != string.Empty )
 			{
-				ProcessStartInfo psi = new ProcessStartInfo( Url );
+				ProcessStartInfo psi = new ProcessStartInfo( "xdg-open", "\"" + Url + "\"" );
 
 				Process.Start( psi );
 			}
