@@ -1146,7 +1146,7 @@ namespace CybeRix.Greplace
 		{
 			try
 			{
-				Help.ShowHelp( this, "Greplace.chm" );
+				Help.ShowHelp( this, Path.Combine( System.Windows.Forms.Application.StartupPath, "Greplace.chm" ) );
 			}
 			catch( Exception ex )
 			{
