@@ -43,20 +43,17 @@ namespace Greplace.Tests
 			// File ▸ Save result lists each format when the File menu opens, and writes through it.
 			w.Do(() => typeof(MenuItem).GetMethod("OnPopup", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w.Get<MenuItem>("mainMenu_file"), new object[] { EventArgs.Empty }));
 			MenuItem text = w.Do(() => w.Get<MenuItem>("mainMenu_file_saveResult").MenuItems.Cast<MenuItem>().Single(item => item.Text == "Text..."));
-			Later(w, text.PerformClick);
-			Answer(w, Path.Combine(root, "result.txt"));
+			Answer(w, text.PerformClick, Path.Combine(root, "result.txt"));
 			Assert.Contains("alpha", File.ReadAllText(Path.Combine(root, "result.txt")));
 
 			w.Click("mainMenu_file_newGrep");
 			Assert.Equal(0, w.Do(() => w.Form.GrepResultList.Items.Count));
 
 			w.Do(() => w.Get<CheckBox>("optionPanel.checkBox_autoBackup").Checked = false);
-			Later(w, () => w.Get<MenuItem>("mainMenu_file_saveSettings").PerformClick());
-			Answer(w, Path.Combine(root, "search.grs"));
+			Answer(w, w.Get<MenuItem>("mainMenu_file_saveSettings").PerformClick, Path.Combine(root, "search.grs"));
 			Assert.Contains("<AutoBackup>false</AutoBackup>", File.ReadAllText(Path.Combine(root, "search.grs")));
 			w.Do(() => w.Form.Settings.GrepText = "other");
-			Later(w, () => w.Get<MenuItem>("mainMenu_file_openSettings").PerformClick());
-			Answer(w, Path.Combine(root, "search.grs"));
+			Answer(w, w.Get<MenuItem>("mainMenu_file_openSettings").PerformClick, Path.Combine(root, "search.grs"));
 			Assert.Equal("alpha", w.Do(() => w.Form.Settings.GrepText));
 
 			Assert.NotEmpty(w.Do(() => w.Form.Settings.GrepTextHistory));
@@ -72,22 +69,31 @@ namespace Greplace.Tests
 
 		static void HostAndAbout(Window w)
 		{
-			// The host's opener (xdg-open) and help viewer record what they are handed.
+			// The host's opener (xdg-open) and help viewer record what they are handed, and stay a while: a child ending
+			// as the window closes can leave Mono's message loop of this harness waiting.
 			string log = Path.GetTempFileName();
-			string host = Programs.MakeFolder("xdg-open", "#!/bin/sh\necho \"$1\" >> " + log + "\n");
+			string host = Programs.MakeFolder("xdg-open", "#!/bin/sh\necho \"$1\" >> " + log + "\nexec >/dev/null 2>&1; sleep 3\n");
 			System.Diagnostics.Process.Start("chmod", "+x " + host + "/xdg-open").WaitForExit();
 			Environment.SetEnvironmentVariable("PATH", host + ":" + Environment.GetEnvironmentVariable("PATH"));
 			Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", host + "/xdg-open");
 
+			// Help ▸ Contents names the compiled help beside the program, whatever the working folder is; the results
+			// panel's Home page link (its own Url and the panel's handler each open it) leaves the window open.
 			string backup = Path.Combine(Programs.Out, "Backup");
 			w.Click("mainMenu_file_openBackupFolder");
+			w.Do(() => Environment.CurrentDirectory = Path.GetTempPath());
 			w.Click("mainMenu_help_topic");
 			w.Click("mainMenu_help_regexReference");
 			w.Do(() => w.Form.Settings.RegexReferrer.ReplaceTextMenu.MenuItems.Cast<MenuItem>().SelectMany(item => item.MenuItems.OfType<RegexReferrer.OptionPageMenuItem>()).ToList().ForEach(item => item.PerformClick()));
-			w.WaitFor(() => File.ReadAllLines(log).Length == 6);
+			LinkLabel home = w.Get<LinkLabel>("grepResultListPanel.linkLabel_copyright");
+			w.Do(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(home, new object[] { new LinkLabelLinkClickedEventArgs(home.Links[0]) }));
+			w.WaitFor(() => File.ReadAllLines(log).Length == 8);
 			string plugins = Path.Combine(Programs.Out, "Plugins");
-			Assert.Equal(new[] { backup, plugins + "/FileInfoPlugin.html", plugins + "/MediaInfoPlugin.html", plugins + "/StandardPlugin.html", "Greplace.chm", "https://learn.microsoft.com/dotnet/standard/base-types/regular-expression-language-quick-reference" },
-				File.ReadAllLines(log).OrderBy(line => line, StringComparer.Ordinal));
+			Assert.Equal(new[] { backup, Path.Combine(Programs.Out, "Greplace.chm"), plugins + "/FileInfoPlugin.html", plugins + "/MediaInfoPlugin.html", plugins + "/StandardPlugin.html", "http://www.vendor.example/", "https://learn.microsoft.com/dotnet/standard/base-types/regular-expression-language-quick-reference" },
+				File.ReadAllLines(log).Distinct().OrderBy(line => line, StringComparer.Ordinal));
+			Assert.True(w.Do(() => w.Form.Visible));
+			string help = File.ReadAllText(Path.Combine(Programs.Out, "Greplace.chm"), System.Text.Encoding.ASCII);
+			Assert.True(help.StartsWith("ITSF") && help.Contains("/Greplace.html"));
 
 			Directory.CreateDirectory(Path.Combine(backup, "old"));
 			w.Click("mainMenu_file_clearBackupFiles");
@@ -169,7 +175,7 @@ namespace Greplace.Tests
 			// Presets ▸ Edit... lists the presets; Add... and Edit... open the editor, whose "!" links flag an empty field
 			// or a bad pattern, which OK does not take.
 			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), grepMenu);
-			Later(w, () => Pick(Item(grepMenu, "Presets", "Edit...")));
+			IAsyncResult edited = Later(w, () => Pick(Item(grepMenu, "Presets", "Edit...")));
 			Form presets = Dialog(w);
 			ListView list = Field<ListView>(presets, "listView_regexList");
 			foreach (string name in new[] { "Year", "Word" })
@@ -195,7 +201,7 @@ namespace Greplace.Tests
 			w.Do(() => list.FocusedItem = list.Items[1]);
 			Press(w, presets, "Remove");
 			Press(w, presets, "OK");
-			w.WaitFor(() => OpenForms().Length == 1);
+			w.WaitFor(() => edited.IsCompleted);
 
 			Show(w, () => Invoke(w.Form.Settings, "linkLabel_grepText_refer_LinkClicked"), grepMenu);
 			w.Do(() => Pick(Item(grepMenu, "Presets", "Year")));
@@ -242,16 +248,16 @@ namespace Greplace.Tests
 			Assert.True(w.Do(() => w.Form.Options.ValidateDefaultEncoding()));
 
 			// The encoding detectors' editor.
-			Later(w, () => Invoke(options, "linkLabel_autoDetectEncoding_edit_LinkClicked"));
+			IAsyncResult edited = Later(w, () => Invoke(options, "linkLabel_autoDetectEncoding_edit_LinkClicked"));
 			Form detectors = Dialog(w);
-			Later(w, Button(detectors, "Add...").PerformClick);
+			IAsyncResult added = Later(w, Button(detectors, "Add...").PerformClick);
 			Form editor = Dialog(w, 3);
 			w.Do(() => Field<TextBox>(editor, "textBox_name").Text = "utf-8");
 			w.Do(() => Field<TextBox>(editor, "textBox_regex").Text = "charset=utf-8");
 			Press(w, editor, "OK");
-			w.WaitFor(() => OpenForms().Length == 2);
+			w.WaitFor(() => added.IsCompleted);
 			Press(w, detectors, "OK");
-			w.WaitFor(() => OpenForms().Length == 1);
+			w.WaitFor(() => edited.IsCompleted);
 			Assert.Equal("charset=utf-8", w.Do(() => w.Form.Options.NamedEncodingDetectors.Last().Regex));
 
 			// File names only, in the chosen folder only.
@@ -383,10 +389,14 @@ namespace Greplace.Tests
 			item.PerformClick();
 		}
 
-		/// <summary>Runs an action that opens a modal dialog on the window's thread, without waiting for it.</summary>
-		static void Later(Window w, Action action)
+		/// <summary>
+		/// Runs an action that opens a modal dialog on the window's thread, without waiting for it. Its result completes
+		/// when the action has returned: a dialog leaves the open forms before the loop that shows it ends, and the
+		/// action goes on only after that.
+		/// </summary>
+		static IAsyncResult Later(Window w, Action action)
 		{
-			w.Form.BeginInvoke(action);
+			return w.Form.BeginInvoke(action);
 		}
 
 		static Form[] OpenForms()
@@ -412,15 +422,14 @@ namespace Greplace.Tests
 			w.Do(() => Button(dialog, button).PerformClick());
 		}
 
-		/// <summary>Answers Mono's file dialog: types the path into its file name box and presses Save or Open.</summary>
-		static void Answer(Window w, string path)
+		/// <summary>Opens Mono's file dialog and answers it: types the path into its file name box and presses Save or Open.</summary>
+		static void Answer(Window w, Action open, string path)
 		{
+			IAsyncResult opened = Later(w, open);
 			Form dialog = Dialog(w);
 			w.Do(() => dialog.Controls.OfType<ComboBox>().Single(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown).Text = path);
 			Press(w, dialog, w.Do(() => dialog.Controls.OfType<Button>().Any(b => b.Text == "Save") ? "Save" : "Open"));
-			w.WaitFor(() => OpenForms().Length == 1);
-			// The menu's handler goes on once the dialog's loop has ended; this runs after it.
-			w.Do(() => { });
+			w.WaitFor(() => opened.IsCompleted);
 		}
 	}
 }
