@@ -64,46 +64,53 @@ namespace Greplace.Tests
 					File.Delete(file);
 		}
 
+		static Exception error;
+		static volatile bool idle;
+		static readonly ManualResetEvent ended = new ManualResetEvent(false);
+
+		/// <summary>
+		/// The window program runs on the main thread, as when it is started, and the scenario beside it; a window that
+		/// a failed scenario leaves open does not keep the process alive.
+		/// </summary>
+		[STAThread]
 		static int Main()
 		{
 			string name = Environment.GetEnvironmentVariable("GREPLACE_SCENARIO");
 			int dot = name.LastIndexOf('.');
 			MethodInfo scenario = typeof(Window).Assembly.GetType(name.Substring(0, dot))
 				.GetMethod(name.Substring(dot + 1), BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-			try
+			int result = 1;
+			Thread runner = new Thread(() =>
 			{
-				using (Window window = new Window())
-					scenario.Invoke(null, new object[] { window });
-				return 0;
-			}
-			catch (Exception e)
-			{
-				Console.WriteLine(e);
-				return 1;
-			}
+				try
+				{
+					using (Window window = new Window())
+						scenario.Invoke(null, new object[] { window });
+					result = 0;
+				}
+				catch (Exception e)
+				{
+					Console.WriteLine(e);
+				}
+				if (!ended.WaitOne(0))
+					Environment.Exit(result);
+			});
+			runner.Start();
+			// Mono shows the window before Load has run, and until then a call from another thread can run on
+			// that thread; the message loop's first idle time comes after Load, when the window is ready.
+			System.Windows.Forms.Application.Idle += (sender, e) => idle = GreplaceApplication.MainForm != null;
+			try { typeof(GreplaceApplication).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] }); }
+			catch (Exception e) { error = e; }
+			ended.Set();
+			runner.Join();
+			return result;
 		}
 
 		public readonly GreplaceMainForm Form;
-		readonly Thread thread;
-		Exception error;
-		volatile bool idle;
 
 		Window()
 		{
-			MethodInfo main = typeof(GreplaceApplication).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-			thread = new Thread(() =>
-			{
-				// Mono shows the window before Load has run, and until then a call from another thread can run on
-				// that thread; the message loop's first idle time comes after Load, when the window is ready.
-				System.Windows.Forms.Application.Idle += (sender, e) => idle = GreplaceApplication.MainForm != null;
-				try { main.Invoke(null, new object[] { new string[0] }); }
-				catch (Exception e) { error = e; }
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			// A window left open by a failed scenario does not keep the process alive.
-			thread.IsBackground = true;
-			thread.Start();
-			for (int i = 0; i < 600 && error == null; i++)
+			for (int i = 0; i < 600 && !ended.WaitOne(0); i++)
 			{
 				GreplaceMainForm form = GreplaceApplication.MainForm;
 				if (form != null && idle && form.Visible)
@@ -158,12 +165,15 @@ namespace Greplace.Tests
 			throw new TimeoutException();
 		}
 
-		/// <summary>Closes the window; the program then saves its configuration and Main returns.</summary>
+		/// <summary>
+		/// Closes the window, unless the scenario restarted it and closed the new one; the program then saves its
+		/// configuration and Main returns.
+		/// </summary>
 		public void Dispose()
 		{
-			if (thread.IsAlive)
+			if (!ended.WaitOne(0) && !Form.IsDisposed)
 				Form.BeginInvoke(new Action(Form.Close));
-			thread.Join(60000);
+			ended.WaitOne(60000);
 			if (error != null)
 				throw new Exception("The window program failed.", error);
 		}

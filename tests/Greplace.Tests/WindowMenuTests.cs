@@ -69,10 +69,9 @@ namespace Greplace.Tests
 
 		static void HostAndAbout(Window w)
 		{
-			// The host's opener (xdg-open) and help viewer record what they are handed, and stay a while: a child ending
-			// as the window closes can leave Mono's message loop of this harness waiting.
+			// The host's opener (xdg-open) and help viewer record what they are handed.
 			string log = Path.GetTempFileName();
-			string host = Programs.MakeFolder("xdg-open", "#!/bin/sh\necho \"$1\" >> " + log + "\nexec >/dev/null 2>&1; sleep 3\n");
+			string host = Programs.MakeFolder("xdg-open", "#!/bin/sh\necho \"$1\" >> " + log + "\n");
 			System.Diagnostics.Process.Start("chmod", "+x " + host + "/xdg-open").WaitForExit();
 			Environment.SetEnvironmentVariable("PATH", host + ":" + Environment.GetEnvironmentVariable("PATH"));
 			Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", host + "/xdg-open");
@@ -350,7 +349,6 @@ namespace Greplace.Tests
 			finally
 			{
 				next.BeginInvoke(new Action(next.Close));
-				Field<System.Threading.Thread>(w, "thread").Join(60000);
 			}
 		}
 
