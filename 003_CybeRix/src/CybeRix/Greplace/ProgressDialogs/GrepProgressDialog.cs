@@ -31,12 +31,10 @@ namespace CybeRix.Greplace.ProgressDialogs
 		protected override void WorkProcedure()
 		{
 			try {
-				GreplaceOption.Canceled = false;
 				GreplaceOption.GrepRoot.SearchFile();
 				// Counting sets the bar, so it runs on the window's thread.
 				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
 				GreplaceOption.GrepRoot.Grep();
-			} catch(CanceledException) {
 			} finally {
 				GreplaceOption.GrepRoot.UpdateResult();
 			}

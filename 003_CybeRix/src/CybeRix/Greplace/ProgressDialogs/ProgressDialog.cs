@@ -273,17 +273,19 @@ namespace CybeRix.Greplace.ProgressDialogs
 		}
 
 		/// <summary>
-		/// Runs WorkProcedure on the work thread, then closes the dialog on its own thread, first
-		/// showing the error that ended the work, if any (on this thread it would end the whole
-		/// program). Canceled is set before Close, so OnClosing lets this close through instead of
-		/// taking it as a first close request. A dialog that a second Cancel has already closed is
-		/// left alone.
+		/// Runs WorkProcedure on the work thread from a reset Canceled (a cancel ends it quietly),
+		/// then closes the dialog on its own thread, first showing the error that ended the work,
+		/// if any (on this thread it would end the whole program). Canceled is set before Close, so
+		/// OnClosing lets this close through instead of taking it as a first close request. A
+		/// dialog that a second Cancel has already closed is left alone.
 		/// </summary>
 		private void RunWork()
 		{
 			Exception error = null;
 			try {
+				GreplaceOption.Canceled = false;
 				this.WorkProcedure();
+			} catch(CanceledException) {
 			} catch(Exception ex) {
 				error = ex;
 			}

@@ -41,11 +41,9 @@ namespace CybeRix.Greplace.ProgressDialogs
 		protected override void WorkProcedure()
 		{
 			try {
-				GreplaceOption.Canceled = false;
 				// Counting sets the bar, so it runs on the window's thread.
 				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
 				GreplaceOption.GrepRoot.Foreach(new ScanGreppedData(this.Register));
-			} catch(CanceledException) {
 			} finally {
 				AddPending();
 			}

@@ -31,11 +31,9 @@ namespace CybeRix.Greplace.ProgressDialogs
 		protected override void WorkProcedure()
 		{
 			try {
-				GreplaceOption.Canceled = false;
 				// Counting sets the bar, so it runs on the window's thread.
 				GreplaceApplication.MainForm.Invoke(new MethodInvoker(CountFiles));
 				GreplaceOption.GrepRoot.Replace();
-			} catch(CanceledException) {
 			} finally {
 				// The results feed the main window's list, so they are evaluated on its thread.
 				GreplaceApplication.MainForm.Invoke(new MethodInvoker(GreplaceOption.GrepRoot.UpdateResult));
