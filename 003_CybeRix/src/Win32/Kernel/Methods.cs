@@ -7,8 +7,9 @@ namespace Win32.Kernel
 {
 	/// <summary>
 	/// Called once for each code page, with its number as a string; returning false stops the
-	/// listing.
+	/// listing. The name comes in the same character set as EnumSystemCodePages binds.
 	/// </summary>
+	[UnmanagedFunctionPointer( CallingConvention.Winapi, CharSet=CharSet.Auto )]
 	public delegate bool CodePageEnumProc( String name );
 	public enum EnumCodePageFlag { Instaled = 0x1, Supported = 0x2 };
 

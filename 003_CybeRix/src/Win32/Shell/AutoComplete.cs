@@ -22,11 +22,10 @@ namespace Win32.Shell
 		///   Default. 
 		///	Same as AutoSuggest and AutoAppend.
 		/// </summary>
-		Default  = 0x00000001,
+		Default  = 0x00000000,
 
 		/// <summary>
-		///   No flag.
-		///	Same as Default
+		///   Include the file system.
 		/// </summary>
 		FileSystem = 0x00000001,
 

@@ -322,7 +322,7 @@ namespace Win32.Shell
 			// The mask goes in and the same variable receives the attributes back.
 			ItemAttributes attributes = mask;
 
-			using( ItemIDList nameIDList = GetNamePart() )
+			using( ItemIDList nameIDList = GetNamePart(), directoryIDList = GetDirectoryPart() )
 			{
 				IntPtr[] pidls = new IntPtr[1];
 
@@ -330,7 +330,7 @@ namespace Win32.Shell
 
 				// The parent folder is asked about its child, so the query takes the name part
 				// relative to the directory part.
-				GetDirectoryPart().ToShellFolder().GetAttributesOf( 1, ref pidls[0], out attributes );
+				directoryIDList.ToShellFolder().GetAttributesOf( 1, ref pidls[0], out attributes );
 
 				return attributes;
 			}
@@ -439,7 +439,7 @@ namespace Win32.Shell
 			
 			
 			// GetUIObjectOf takes child pidls relative to the parent folder, hence the name part.
-			using( ItemIDList ril = GetNamePart() )
+			using( ItemIDList ril = GetNamePart(), directoryIDList = GetDirectoryPart() )
 			{
 				IntPtr[] rpil=new IntPtr[1]
 				{ ril.Handle, };
@@ -448,7 +448,7 @@ namespace Win32.Shell
 				int dummy;
 				IContextMenu2 contextMenu;
 
-				GetDirectoryPart().ToShellFolder().GetUIObjectOf(
+				directoryIDList.ToShellFolder().GetUIObjectOf(
 					owner,
 					1,
 					rpil,

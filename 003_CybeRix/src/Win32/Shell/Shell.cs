@@ -120,7 +120,7 @@ namespace Win32.Shell
 		
 		[PreserveSig()]
 		int BindToStorage(
-			ref IntPtr    idList,
+			IntPtr    idList,
 			IntPtr  bindingContext,
 			[MarshalAs(UnmanagedType.LPStruct)] Guid  riid,
 			IntPtr  pVoid
@@ -173,7 +173,7 @@ namespace Win32.Shell
 		[PreserveSig()]
 		int SetNameOf(					
 			IntPtr  hWnd,					
-			ref IntPtr   idList,					
+			IntPtr   idList,					
 			IntPtr   pOLEString,					
 			int   flags,					
 			ref IntPtr	 pItemIDList				

@@ -117,7 +117,7 @@ namespace Win32.Shell
 		int InvokeCommand( ref ContextMenuInvokeCommandInfo ici );
 
 		[PreserveSig]
-		int GetCommandString( int idCommand, int type, int reserved, string commandName, int cchMax );
+		int GetCommandString( int idCommand, int type, int reserved, System.Text.StringBuilder commandName, int cchMax );
 
 		[PreserveSig]
 		int HandleMenuMsg( int message, int wParam, int lParam );

@@ -80,6 +80,8 @@ namespace Win32.User
 			{
 				keyboardHookProcedureHandle.Free();
 			}
+
+			base.Dispose( disposing );
 		}
 
 		public void InitializeHooks()
@@ -382,7 +384,8 @@ namespace Win32.User
 		{
 			get
 			{
-				return ( this.keyFlags & KeyFlags.Pressed ) != 0;
+				// The transition bit is set when the key is released.
+				return ( this.keyFlags & KeyFlags.Pressed ) == 0;
 			}
 		}
 
@@ -390,9 +393,8 @@ namespace Win32.User
 		{
 			// A key not listed in Keys is stored as 0.
 			this.virtKey = Enum.IsDefined( typeof( System.Windows.Forms.Keys ), wParam.ToInt32() ) ? (System.Windows.Forms.Keys)wParam.ToInt32() : 0;
-			// Goes through ToInt32 and uint so the high bits keep their value; on 64-bit a value
-			// outside the int range throws.
-			this.keyFlags = (KeyFlags)(uint)lParam.ToInt32();
+			// Goes through ToInt64 and uint so the high bits keep their value on 32-bit and 64-bit.
+			this.keyFlags = (KeyFlags)(uint)lParam.ToInt64();
 		}
 	}
 }

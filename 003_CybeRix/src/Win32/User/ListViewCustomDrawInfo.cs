@@ -18,14 +18,13 @@ namespace Win32.User
 		{
 			get
 			{
-				// The alpha byte is forced to 0xff because the native color carries no alpha; for
-				// example 0x000000ff gives opaque red.
-				return Color.FromArgb( this.foreColor | unchecked( (int)0xff000000 ) );
+				// The native color is 0x00bbggrr with no alpha; for example 0x000000ff gives opaque
+				// red.
+				return ColorTranslator.FromWin32( this.foreColor );
 			}
 			set
 			{
-				// ToArgb keeps alpha in the top byte, and the getter hides it again.
-				this.foreColor = value.ToArgb();
+				this.foreColor = ColorTranslator.ToWin32( value );
 			}
 		}
 
@@ -34,11 +33,11 @@ namespace Win32.User
 		{
 			get
 			{
-				return Color.FromArgb( this.backColor | unchecked( (int)0xff000000 ) );
+				return ColorTranslator.FromWin32( this.backColor );
 			}
 			set
 			{
-				this.backColor = value.ToArgb();
+				this.backColor = ColorTranslator.ToWin32( value );
 			}
 		}
 

@@ -13,7 +13,8 @@ namespace Win32.User
         /// LVM_ ids are LVM_FIRST 0x1000 plus an offset, for example LVM_GETITEMRECT is 0x1000 +
         /// 14.
         /// </summary>
-        LVM_GETITEMRECT    = 0x1012,
+        LVM_GETITEMRECT    = 0x100E,
+        LVM_HITTEST        = 0x1012,
         LVM_GETHEADER      = 0x101F,
         LVM_GETSUBITEMRECT = 0x1038,
         /// <summary>

@@ -46,9 +46,10 @@ namespace System.Windows.Forms
 			base.OnHandleCreated (e);
 			// Grab a handle to the header control for when we need it later.
 			InitializeHeader();
-			// Re-applies the stored tooltip flag now that a native handle exists; a value set
-			// before handle creation was only stored, not sent.
+			// Re-applies the stored tooltip and header flags now that a native handle exists; a value
+			// set before handle creation was only stored, not sent.
 			ShowToolTip = ShowToolTip;
+			FlatHeader = FlatHeader;
 		}
 		#endregion
 
@@ -59,7 +60,7 @@ namespace System.Windows.Forms
 		{
 			get {return flatHeader;}
 			// Bit 2 of the header window style is cleared for flat and set otherwise; before the
-			// handle exists only the field changes, and OnHandleCreated does not reapply it.
+			// handle exists only the field changes, and OnHandleCreated applies it.
 			set
 			{
 				flatHeader = value;
@@ -155,7 +156,7 @@ namespace System.Windows.Forms
 					}
 					break;
 				
-				case Win32.User.Message.LVM_GETITEMRECT:
+				case Win32.User.Message.LVM_HITTEST:
 					// Only rewrites the structure when the base call did not report -1.
 					if ((int) message.Result != -1)
 					{
@@ -204,7 +205,7 @@ namespace System.Windows.Forms
 				{
 					var drawItemArgs = new ListViewDrawItemEventArgs(
 						g, Items[(int)info.CustomDrawInfo.Item],
-						OrderToIndex(info.SubItem));
+						info.SubItem);
 					OnDrawItem(drawItemArgs);
 					// A cancelled event tells the native control to skip its own painting;
 					// otherwise it paints normally.

@@ -36,7 +36,7 @@ namespace System.Windows.Forms
 
 		[Category( "Appearance" )]
 		[Browsable( true )]
-		public string Text
+		public override string Text
 		{
 			get
 			{
@@ -55,22 +55,25 @@ namespace System.Windows.Forms
 			base.OnPaint( e );
 
 			// background
-			e.Graphics.FillRectangle( new SolidBrush( BackColor ), ClientRectangle );
+			using( Brush back = new SolidBrush( BackColor ) )
+				e.Graphics.FillRectangle( back, ClientRectangle );
 
 			// text
-			StringFormat sf = new StringFormat( StringFormatFlags.NoWrap );
+			using( StringFormat sf = new StringFormat( StringFormatFlags.NoWrap ) )
+			using( Brush fore = new SolidBrush( ForeColor ) )
+			{
+				// EllipsisPath keeps the end of the path, such as the file name, and drops the middle.
+				sf.Trimming = StringTrimming.EllipsisPath;
 
-			// EllipsisPath keeps the end of the path, such as the file name, and drops the middle.
-			sf.Trimming = StringTrimming.EllipsisPath;
-
-			e.Graphics.DrawString
-			(
-				Text,
-				Font,
-				new SolidBrush( ForeColor ),
-				ClientRectangle,
-				sf
-			);
+				e.Graphics.DrawString
+				(
+					Text,
+					Font,
+					fore,
+					ClientRectangle,
+					sf
+				);
+			}
 		}
 
 		#region Component Designer generated code
