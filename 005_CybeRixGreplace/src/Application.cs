@@ -237,8 +237,7 @@ namespace CybeRix.Greplace
 			}
 		}
 		/// <summary>
-		/// Reads the 3.5 schema; culture is replaced by the current culture rather than copied, and
-		/// line counts and text visibility flags keep their defaults.
+		/// Reads the 3.5 schema; every setting it holds is copied.
 		/// </summary>
 		private static void LoadConfig35()
 		{
@@ -267,7 +266,13 @@ namespace CybeRix.Greplace
 			Configuration.EncodingDetectors = config.EncodingDetectors;
 			Configuration.WindowBounds = config.WindowBounds;
 			Configuration.WindowState = config.WindowState;
-			Configuration.Culture = CultureInfo.CurrentCulture.Name;
+			Configuration.GrepTextPreset = config.GrepTextPreset;
+			Configuration.ReplaceTextPreset = config.ReplaceTextPreset;
+			Configuration.Culture = config.Culture;
+			Configuration.GrepTextLineCount = config.GrepTextLineCount;
+			Configuration.ReplaceTextLineCount = config.ReplaceTextLineCount;
+			Configuration.ShowBehindText = config.ShowBehindText;
+			Configuration.ShowAheadText = config.ShowAheadText;
 			if (config.RootDirectoryHistory.Length >= 1)
 			{
 				Configuration.LastRootDirectory = config.RootDirectoryHistory[0];

@@ -133,7 +133,9 @@ namespace CybeRix.Greplace {
 					key.SetValue("", textNode.InnerText);
 				}
 				else {
-					this.Serialize(key.CreateSubKey(idx.ToString("00") + "." + node.Name), node as XmlElement);
+					using (RegistryKey child = key.CreateSubKey(idx.ToString("00") + "." + node.Name)) {
+						this.Serialize(child, node as XmlElement);
+					}
 					++idx;
 				}
 			}
@@ -227,7 +229,9 @@ namespace CybeRix.Greplace {
 				// save.
 				XmlElement node = xml.OwnerDocument.CreateElement(subkeyname.IndexOf('.') >= 0 ? subkeyname.Substring(subkeyname.IndexOf('.') + 1) : subkeyname);
 				xml.AppendChild(node);
-				this.Deserialize(key.OpenSubKey(subkeyname), node);
+				using (RegistryKey child = key.OpenSubKey(subkeyname)) {
+					this.Deserialize(child, node);
+				}
 			}
 		}
 

@@ -192,8 +192,7 @@ namespace System.IO
 
     /// <summary>
     /// SHFileOperation takes double-null-terminated lists; marshalling adds one terminator and the
-    /// appended '\0' supplies the second. Unlike Copy and Delete, the return code here is not
-    /// checked.
+    /// appended '\0' supplies the second. As in Copy and Delete, a non-zero return code throws.
     /// </summary>
     public static void Move(string before, string after)
     {
@@ -204,7 +203,10 @@ namespace System.IO
       // Silent and NoConfirmation keep the shell from showing progress or overwrite prompts.
       info.Flags = Win32.Shell.FileOperationFlags.Silent | Win32.Shell.FileOperationFlags.NoConfirmation;
 
-      Win32.Shell.Methods.SHFileOperation(ref info);
+      int result = Win32.Shell.Methods.SHFileOperation(ref info);
+
+      if (result != 0)
+        throw new Exception("Move error");
     }
 
     public static void Copy(string before, string after)
@@ -262,10 +264,7 @@ namespace Win32.Shell
     Icon = 0x000000100,     // get icon
     DisplayName = 0x000000200,      // get display name
     TypeName = 0x000000400,     // get type name
-    /// <summary>
-    /// This has the same value as TypeName.
-    /// </summary>
-    Attributes = 0x000000400,     // get attributes
+    Attributes = 0x000000800,     // get attributes
     IconLocation = 0x000001000,     // get icon location
     ExeType = 0x000002000,      // return exe type
     SysIconIndex = 0x000004000,     // get system icon index
@@ -571,8 +570,8 @@ namespace CybeRix.Greplace.Replacers
             result.Add(new PlainReplacer(text.Substring(index, front - index)));
           ++front;
 
-          // A '$' or '\' at the very end of the text makes this index run past the last character.
-          if (text[front] == '$')
+          // A '$' at the very end of the text stands for itself, as "$$" does.
+          if (front == text.Length || text[front] == '$')
           {
             result.Add(new PlainReplacer("$"));
           }
@@ -644,7 +643,8 @@ namespace CybeRix.Greplace.Replacers
             result.Add(new PlainReplacer(text.Substring(index, front - index)));
           ++front;
 
-          result.Add(new PlainReplacer(Regex.Unescape("\\" + new string(text[front], 1))));
+          // A '\' at the very end of the text stands for itself.
+          result.Add(new PlainReplacer(front == text.Length ? "\\" : Regex.Unescape("\\" + new string(text[front], 1))));
 
           index = front + 1;
         }

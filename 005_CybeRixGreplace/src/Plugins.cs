@@ -196,7 +196,8 @@ namespace CybeRix.Greplace
       {
         AssemblyProductAttribute product = Attribute.GetCustomAttribute(assembly,
           typeof(AssemblyProductAttribute), true) as AssemblyProductAttribute;
-        ret.Name = product.Product;
+        if (product != null)
+          ret.Name = product.Product;
       }
 
       if (ret.Name == null)

@@ -50,6 +50,11 @@ namespace Greplace.Tests
 			var r = Programs.Creplace($"/root-directory:{root} '/grep-text:(\\w+)=(?<v>\\w+)' '/replace-text:$<v>\\t$1$$' /use-regex:UseRegex /replace /silent");
 			Assert.Equal("", r.Error);
 			Assert.Equal("value\tkey$\n", Read(root, "a.txt"));
+			// A '$' or '\' at the end stands for itself.
+			Programs.Creplace($"/root-directory:{root} /grep-text:key '/replace-text:k$' /use-regex:UseRegex /replace /silent");
+			r = Programs.Creplace($"/root-directory:{root} /grep-text:value '/replace-text:v\\' /use-regex:UseRegex /replace /silent");
+			Assert.Equal("", r.Error);
+			Assert.Equal("v\\\tk$$\n", Read(root, "a.txt"));
 
 			r = Programs.Creplace($"/root-directory:{root} /grep-text:value '/replace-text:${{' /use-regex:UseRegex /replace /silent");
 			Assert.StartsWith("The replace text \"${\" is not valid.(replace-text)", r.Error);
@@ -65,6 +70,12 @@ namespace Greplace.Tests
 			var r = Programs.Creplace($"/root-directory:{root} /grep-text:old /replace-text:new /grep-target:Name /recursive /replace /silent");
 			Assert.True(File.Exists(Path.Combine(root, "new/new.txt")), r.Out + r.Error);
 			Assert.Equal("1\n", Read(root, "a_new.txt"));
+
+			// A rename that the file system refuses, here for a name too long, is reported and the name stays.
+			root = Programs.MakeFolder("e_old.txt", "1\n");
+			r = Programs.Creplace($"/root-directory:{root} /grep-text:old /replace-text:{new string('n', 300)} /grep-target:Name /replace /silent");
+			Assert.Contains("Move error", r.Error);
+			Assert.True(File.Exists(Path.Combine(root, "e_old.txt")));
 
 			// Each clash asks after the names were accepted with "ya": y overwrites, n skips, a aborts the whole replace.
 			root = Programs.MakeFolder("a_old.txt", "1\n", "a_new.txt", "2\n");

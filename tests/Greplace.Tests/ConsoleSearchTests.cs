@@ -17,8 +17,10 @@ namespace Greplace.Tests
 		public void SearchesByOptionsAndFormatsToStandardOutputOrFile()
 		{
 			string root = Tree();
-			var r = Programs.Creplace($"/root-directory:{root} /file-patterns:*.txt;*.cs /grep-text:hello /format:Text");
+			var r = Programs.Creplace($"/root-directory:{root} /file-patterns:*.txt;*.cs;a* /grep-text:hello /format:Text");
 			Assert.Equal("", r.Error);
+			// a.txt fits two patterns and is listed once.
+			Assert.Equal(r.Out.IndexOf(root + "/a.txt(1,0): hello -> "), r.Out.LastIndexOf(root + "/a.txt(1,0): hello -> "));
 			Assert.Contains(root + "/a.txt(1,0): hello -> ", r.Out);
 			Assert.Contains(root + "/a.txt(2,4): hello -> ", r.Out);
 			Assert.DoesNotContain("c.md", r.Out);
@@ -30,6 +32,17 @@ namespace Greplace.Tests
 			string written = File.ReadAllText(output);
 			Assert.Contains(root + "/hello.log (name 0): hello -> ", written);
 			Assert.DoesNotContain("(1,", written);
+		}
+
+		[Fact]
+		public void RegexMatchesTakeTheLineTheyStartOn()
+		{
+			// A match over two lines, one on the line after it, and an empty one at the end of the text.
+			string root = Programs.MakeFolder("a.txt", "a\nb\nc\n");
+			var r = Programs.Creplace($"/root-directory:{root} '/grep-text:a\\nb|c|\\z' /use-regex:UseRegex /grep-target:Contents /format:Text");
+			Assert.Equal("", r.Error);
+			Assert.Contains(root + "/a.txt(3,0): c -> ", r.Out);
+			Assert.Contains(root + "/a.txt(4,0):  -> ", r.Out);
 		}
 
 		[Fact]

@@ -132,21 +132,22 @@ namespace Greplace.Tests
 		static void Clashes(Window w)
 		{
 			string root = Grep(w, "a_old.txt", "1\n", "a_new.txt", "2\n", "b_old.txt", "1\n", "b_new.txt", "2\n", "c_old.txt", "1\n", "c_new.txt", "2\n",
-				"d_old/x.txt", "1\n", "d_new/y.txt", "2\n", "ro.txt", "old\n", ".h.txt", "old\n", "u.txt", "old\n");
+				"d_old/x.txt", "1\n", "d_new/y.txt", "2\n", "e.old", "1\n", "e.new", "2\n", "ro.txt", "old\n", ".h.txt", "old\n", "u.txt", "old\n");
 			Func<string, string> read = name => File.ReadAllText(Path.Combine(root, name));
 			File.SetAttributes(Path.Combine(root, "ro.txt"), FileAttributes.ReadOnly);
 			File.WriteAllText(Path.Combine(root, "u.txt"), "old old\n");
 			File.SetLastWriteTime(Path.Combine(root, "u.txt"), DateTime.Now.AddMinutes(1));
 
-			// Replace and add a number for a and c, skip b; the folder is replaced; ro is overwritten, .h and u skipped.
+			// Replace a, skip b, add a number for c and e, whose extension changes; the folder is replaced; ro is overwritten, .h and u skipped.
 			string[] asked = ReplaceAnswering(w, name => name.StartsWith("a") || name.StartsWith("d") ? "button_yes" : name.StartsWith("b") ? "button_no"
-				: name.StartsWith("c") ? "button_addNumber" : name == "ro.txt" ? "button_no" : "button_yes");
+				: name.StartsWith("c") || name.StartsWith("e") ? "button_addNumber" : name == "ro.txt" ? "button_no" : "button_yes");
 			Assert.Equal(new[] { "ConfirmOverwriteHiddenDialog .h.txt", "ConfirmOverwriteReadonlyDialog ro.txt", "ConfirmOverwriteUpdatedDialog u.txt",
-				"ConfirmReplaceDirectoryDialog d_old", "ConfirmReplaceFileDialog a_old.txt", "ConfirmReplaceFileDialog b_old.txt", "ConfirmReplaceFileDialog c_old.txt" }, asked.OrderBy(s => s).ToArray());
+				"ConfirmReplaceDirectoryDialog d_old", "ConfirmReplaceFileDialog a_old.txt", "ConfirmReplaceFileDialog b_old.txt", "ConfirmReplaceFileDialog c_old.txt", "ConfirmReplaceFileDialog e.old" }, asked.OrderBy(s => s).ToArray());
 			Assert.Equal("1\n", read("a_new.txt"));
 			Assert.Equal("2\n", read("b_new.txt"));
 			Assert.Equal("2\n", read("c_new.txt"));
 			Assert.Equal("1\n", read("c_new (2).txt"));
+			Assert.Equal("1\n", read("e (2).new"));
 			Assert.Equal(new[] { "x.txt" }, Directory.GetFiles(Path.Combine(root, "d_new")).Select(Path.GetFileName));
 			Assert.Equal("new\n", read("ro.txt"));
 			Assert.Equal("old\n", read(".h.txt"));

@@ -45,11 +45,16 @@ namespace CybeRix.Greplace.GreppedDatas
 
 			int index = 0;
 
+			// A file that several patterns match is taken once.
+			StringCollection foundFiles = new StringCollection();
 			foreach (string searchPattern in GreplaceOption.SearchPatterns)
 			{
 				string[] files = Directory.GetFiles(FullPathBeforeReplace, searchPattern);
 				for (int i = 0; i < files.Length; i++)
 				{
+					if (foundFiles.Contains(files[i]))
+						continue;
+					foundFiles.Add(files[i]);
 					GreppedFile greppedFile = new GreppedFile(this, Path.GetFileName(files[i]), true);
 					greppedFile.Number = index++;
 					Files.Add(greppedFile);

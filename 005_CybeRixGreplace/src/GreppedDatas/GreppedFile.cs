@@ -82,9 +82,9 @@ namespace CybeRix.Greplace.GreppedDatas
 				{
 					Texts.Add(new GreppedText(this, text.Substring(last, match.Index - last)));
 				}
-				// lines holds the start of every line plus a final entry with the text length, so
-				// currentLine + 1 is always in range.
-				while (lines[currentLine + 1] <= match.Index)
+				// lines holds the start of every line plus a final entry with the text length, which
+				// is never taken as a line start, even by an empty match at the end of the text.
+				while (currentLine + 2 < lines.Length && lines[currentLine + 1] <= match.Index)
 				{
 					line++;
 					currentLine++;
@@ -95,6 +95,7 @@ namespace CybeRix.Greplace.GreppedDatas
 				// that line.
 				while (lines[currentLine + 1] < (match.Index + match.Length))
 				{
+					line++;
 					currentLine++;
 				}
 				int currentLine2 = currentLine + 1;
@@ -225,13 +226,8 @@ namespace CybeRix.Greplace.GreppedDatas
 				lines[i++] = position;
 				position = text.IndexOf('\n', position) + 1;
 			} while (position > 0);
-			// Makes room for the end entry when the last line start filled the array.
-			if (i >= lines.Length)
-			{
-				int[] temp = lines;
-				lines = new int[temp.Length + 1];
-				temp.CopyTo(lines, 0);
-			}
+			// Fits the array to the line starts and the end entry, so its length tells where they end.
+			Array.Resize(ref lines, i + 1);
 			lines[i] = text.Length;
 			return lines;
 		}

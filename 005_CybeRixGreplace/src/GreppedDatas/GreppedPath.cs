@@ -610,7 +610,7 @@ namespace CybeRix.Greplace.GreppedDatas
 				}
 				else
 				{
-					string extension = Path.GetExtension(FullPathBeforeReplace);
+					string extension = Path.GetExtension(AfterReplace);
 					int i = 2;
 					while (FileSystem.Exists(Path.Combine(
 						Path.GetDirectoryName(FullPathAfterReplace),
