@@ -68,10 +68,14 @@ namespace CybeRix.Greplace.StandardPlugin
 				// priorities, so "8-3-2" is (8-3)-2 = 3.
 				int index = FindPrimaryOperator(tokens);
 				if ( index < 0 ) break;
+				// An operator followed by another, as in "2*-3", waits for the one after it, which
+				// has no left operand: -3 first, then 2*-3.
+				while ( index != tokens.Count - 1 && ((Token)tokens[index+1]).Type == TokenType.Operator ) ++index;
+				bool hasLeftOperand = index != 0 && ((Token)tokens[index-1]).Type == TokenType.Number;
 
 				decimal result = 0;
 				// A missing operand counts as 0, so a leading "-5" evaluates as 0-5.
-				decimal leftOperand = ( index != 0 ? ((Token)tokens[index-1]).Value : 0 );
+				decimal leftOperand = ( hasLeftOperand ? ((Token)tokens[index-1]).Value : 0 );
 				decimal rightOperand = ( index != tokens.Count - 1 ? ((Token)tokens[index+1]).Value : 0 );
 
 				switch ( Operators[ (int)((Token)tokens[index]).Value ] )
@@ -133,7 +137,7 @@ namespace CybeRix.Greplace.StandardPlugin
 				// the operator slot.
 				if ( index != tokens.Count -1 ) tokens.RemoveAt( index+1 );
 				tokens[index] = new Token( result, TokenType.Number );
-				if ( index != 0 ) tokens.RemoveAt( index-1 );
+				if ( hasLeftOperand ) tokens.RemoveAt( index-1 );
 			}
 
 			// Empty input leaves no token, so this throws and Evaluate returns an empty string.

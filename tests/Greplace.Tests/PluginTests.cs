@@ -31,8 +31,8 @@ namespace Greplace.Tests
 		}
 
 		[Theory]
-		// calc: brackets, hexadecimal, remainder, comparison, power before minus, minus from the left
-		[InlineData("${calc:($2+3)*2}|${calc:0x10%$2=4}|${calc:2`3-1-1}", "30|1|6")]
+		// calc: brackets, hexadecimal, remainder, comparison, power before minus, minus from the left, a negated operand
+		[InlineData("${calc:($2+3)*2}|${calc:0x10%$2=4}|${calc:2`3-1-1}|${calc:$2*-2}", "30|1|6|-24")]
 		[InlineData("${format:#.00:$2}|${format:000:7}", "12.00|007")]
 		[InlineData("${match:line}.${match:column}.${match:number}|${match:parent-name}|${match:parent-parent-name}", "2.2.0|a.txt|box")]
 		[InlineData("${string:upper:$1}${string:lower:$1}${string:length:$1$2}|${string:widen-upper:$1}", "ABab4|ＡＢ")]
