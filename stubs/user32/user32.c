@@ -2,7 +2,8 @@
  * Stands in for user32.dll (Windows windows and messages) on Linux under Mono, for the window
  * program (003 Win32/User). Mono's Windows Forms windows are not native ones, so these give
  * the plain answers of a window that takes no part: messages return 0 (HDM_ORDERTOINDEX gives
- * each column at its own place), window styles read 0 and are not kept, and no hook is set.
+ * each column at its own place), window styles read 0 and are not kept, no hook is set and
+ * no icon is freed.
  */
 #include <stdint.h>
 
@@ -38,4 +39,10 @@ intptr_t CallNextHookEx(void *hook, int code, intptr_t wparam, intptr_t lparam)
 
 void UnhookWindowsHookEx(void *hook)
 {
+}
+
+/* shell32's stand-in hands out no icons, so there is none to free. */
+int DestroyIcon(void *icon)
+{
+	return 1;
 }

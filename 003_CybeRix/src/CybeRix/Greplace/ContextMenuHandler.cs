@@ -53,6 +53,11 @@ namespace CybeRix.Greplace
 
 		private void CreateContextMenuCore(ItemIDList idlist)
 		{
+			// The menu and the shell object of the previous right-click are released first.
+			if (this.ContextMenu != null)
+				this.ContextMenu.Dispose();
+			if (this.ShellContextMenu != null)
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(this.ShellContextMenu);
 			this.ContextMenu = new ContextMenu();
 			this.ShellContextMenu = idlist.GetContextMenu(this.Handle);
 
@@ -114,7 +119,7 @@ namespace CybeRix.Greplace
 					// Owner-drawn shell submenus such as Send To or Open With need these messages
 					// forwarded to IContextMenu2, or they stay empty or undrawn.
 					if (this.ShellContextMenu != null)
-						this.ShellContextMenu.HandleMenuMsg(message.Msg, (int)message.WParam, (int)message.LParam);
+						this.ShellContextMenu.HandleMenuMsg(message.Msg, message.WParam, message.LParam);
 					break;
 				}
 				case Win32.User.Message.WM_COMMAND:

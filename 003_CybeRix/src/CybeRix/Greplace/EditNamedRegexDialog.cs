@@ -437,11 +437,15 @@ namespace CybeRix.Greplace
         {
         	try
 			{
-				// Visible is set before compiling, so a non-empty pattern that compiles hides the
-				// flag. A pattern that throws shows it again in the catch.
-				this.linkLabel_regex_validator.Visible = (this.Regex == string.Empty);
+				// Visible is set before checking, so a search pattern that compiles or a replacement
+				// template that parses hides the flag; only a search pattern must not be empty, as
+				// on OK. A text that throws shows it again in the catch.
+				this.linkLabel_regex_validator.Visible = (!this.IsReplaceText && this.Regex == string.Empty);
 			
-				new Regex( this.Regex, RegexOptions.Multiline | RegexOptions.Compiled | RegexOptions.Singleline );
+				if( this.IsReplaceText )
+					new ComplexEvaluatorReplacer( new PlainEvaluator() ).Parse( this.Regex );
+				else
+					new Regex( this.Regex, RegexOptions.Multiline | RegexOptions.Compiled | RegexOptions.Singleline );
 			}
 			catch
 			{

@@ -241,9 +241,7 @@ namespace CybeRix.Greplace
 					{
                         // Submenus of the shell menu only fill in and draw when these messages
                         // reach it.
-                        shellContextMenu.HandleMenuMsg(message.Msg,
-                            ((IntPtr)message.WParam).ToInt32(),
-                            ((IntPtr)message.LParam).ToInt32());
+                        shellContextMenu.HandleMenuMsg(message.Msg, message.WParam, message.LParam);
 					}
 					break;
 			}
@@ -260,6 +258,8 @@ namespace CybeRix.Greplace
 
 		private void CreateContextMenu()
 		{
+			if (ContextMenu != null)
+				ContextMenu.Dispose();
 			ContextMenu = new ContextMenu();
 			// With nothing selected the menu stays empty.
 			if (SelectedItems.Count == 0)
@@ -307,6 +307,9 @@ namespace CybeRix.Greplace
 							break;
 						deepestCommonPath = Path.GetDirectoryName(deepestCommonPath);
 						fullPath = Path.GetDirectoryName(fullPath);
+						// Paths on different drives share no folder, so only the copy menu is shown.
+						if (deepestCommonPath == null)
+							return;
 					}
 				}
 			}

@@ -120,6 +120,6 @@ namespace Win32.Shell
 		int GetCommandString( int idCommand, int type, int reserved, System.Text.StringBuilder commandName, int cchMax );
 
 		[PreserveSig]
-		int HandleMenuMsg( int message, int wParam, int lParam );
+		int HandleMenuMsg( int message, IntPtr wParam, IntPtr lParam );
 	};
 }

@@ -32,5 +32,8 @@ namespace Win32.User
 
 		[DllImport("user32")]
 		public static extern int SetWindowLong(IntPtr hWnd, WindowDataIndex index, int newLong);
+
+		[DllImport("user32")]
+		public static extern bool DestroyIcon(IntPtr hIcon);
 	}
 }

@@ -313,7 +313,7 @@
           throw new ArgumentNullException("value");
         }
         if(value == string.Empty) {
-          throw new ArgumentException("value", "value must not be empty.");
+          throw new ArgumentException("value must not be empty.", "value");
         }
         
         filePath = value;

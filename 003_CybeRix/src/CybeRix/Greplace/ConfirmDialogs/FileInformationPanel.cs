@@ -77,6 +77,7 @@ namespace CybeRix.Greplace.ConfirmDialogs
 					// Clearing stores null, not an empty string, so FilePath reads null afterwards
 					// even though it starts as empty.
 					filePath = null;
+					menuCreated = false;
 					pathLabel_name.Text = string.Empty;
 					pictureBox_icon.Image = null;
 					label_size.Text = string.Empty;
@@ -96,6 +97,7 @@ namespace CybeRix.Greplace.ConfirmDialogs
 						return;
 
 					filePath=value;
+					menuCreated = false;
 
 					pathLabel_name.Text = Path.GetFileName(FilePath);
 
@@ -107,18 +109,21 @@ namespace CybeRix.Greplace.ConfirmDialogs
 					if (fileInfo.IconHandle != IntPtr.Zero)
 					{
 						// ToBitmap makes a separate image, so the icon wrapper can be disposed
-						// while the picture box keeps its bitmap.
+						// while the picture box keeps its bitmap. The wrapper does not own the
+						// shell's icon, which is destroyed here.
 						using (Icon i = Icon.FromHandle(fileInfo.IconHandle))
 						{
 							pictureBox_icon.Image = i.ToBitmap();
 						}
+						Win32.User.Methods.DestroyIcon(fileInfo.IconHandle);
 					}
 
 					// Load info
 
+					label_size.Text = string.Empty;
 					if (System.IO.File.Exists(FilePath))
 					{
-						// On failure the size label keeps the text of the previously shown file.
+						// On failure the size label stays empty.
 						try
 						{
 							using(FileStream fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read))
@@ -413,8 +418,7 @@ namespace CybeRix.Greplace.ConfirmDialogs
 		{
 			if ((e.Button & System.Windows.Forms.MouseButtons.Right)!=0)
 			{
-                // The menu is built only on the first right-click, for the path set at that time;
-                // later FilePath changes do not rebuild it.
+                // The menu is built on the first right-click after FilePath is set, for that path.
                 if (!menuCreated)
                 {
                     GreplaceApplication.MainForm.ContextMenuHandler.CreateContextMenu(ItemIDList.FromPath(FilePath, Handle));
