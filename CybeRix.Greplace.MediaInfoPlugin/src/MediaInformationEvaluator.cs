@@ -122,50 +122,50 @@ namespace CybeRix.Greplace.MediaInfoPlugin
 				// when both are non-empty, e.g. "A" and "B" give "A B", while "A" and "" give "A".
 				if(input == "format") {
 					string valueAudio;
-					string id3v2 = "AFMT";
-					value = MediaInfo.GetMediaInfo(id3v2);
+					string valueName = "AFMT";
+					value = MediaInfo.GetMediaInfo(valueName);
 					// Each name is tried plain, then with "_rmp", "_v2" and "_v1"; the first
 					// non-empty value wins.
 					if(value == null || value == String.Empty) {
-						value = MediaInfo.GetMediaInfo(id3v2 + "_rmp");
+						value = MediaInfo.GetMediaInfo(valueName + "_rmp");
 					}
 					if(value == null || value == String.Empty) {
-						value = MediaInfo.GetMediaInfo(id3v2 + "_v2");
+						value = MediaInfo.GetMediaInfo(valueName + "_v2");
 					}
 					if(value == null || value == String.Empty) {
-						value = MediaInfo.GetMediaInfo(id3v2 + "_v1");
+						value = MediaInfo.GetMediaInfo(valueName + "_v1");
 					}
 					valueAudio = value;
-					id3v2 = "VFMT";
-					value = MediaInfo.GetMediaInfo(id3v2);
+					valueName = "VFMT";
+					value = MediaInfo.GetMediaInfo(valueName);
 					if(value == null || value == String.Empty) {
-						value = MediaInfo.GetMediaInfo(id3v2 + "_rmp");
+						value = MediaInfo.GetMediaInfo(valueName + "_rmp");
 					}
 					if(value == null || value == String.Empty) {
-						value = MediaInfo.GetMediaInfo(id3v2 + "_v2");
+						value = MediaInfo.GetMediaInfo(valueName + "_v2");
 					}
 					if(value == null || value == String.Empty) {
-						value = MediaInfo.GetMediaInfo(id3v2 + "_v1");
+						value = MediaInfo.GetMediaInfo(valueName + "_v1");
 					}
 					if(valueAudio != null && valueAudio != String.Empty && value != null && value != String.Empty) {
 						valueAudio += " ";
 					}
 					value = valueAudio + value;
 				} else {
-					string id3v2 = input;
+					string valueName = input;
 					string tagAliasString = MediaInformationEvaluator.stringTable[input] as string;
 					if(tagAliasString != null) {
-						id3v2 = tagAliasString;
+						valueName = tagAliasString;
 					}
-					value = MediaInfo.GetMediaInfo(id3v2);
+					value = MediaInfo.GetMediaInfo(valueName);
 					if(value == null || value == String.Empty) {
-						value = MediaInfo.GetMediaInfo(id3v2 + "_rmp");
-					}
-					if(value == null || value == String.Empty) {
-						value = MediaInfo.GetMediaInfo(id3v2 + "_v2");
+						value = MediaInfo.GetMediaInfo(valueName + "_rmp");
 					}
 					if(value == null || value == String.Empty) {
-						value = MediaInfo.GetMediaInfo(id3v2 + "_v1");
+						value = MediaInfo.GetMediaInfo(valueName + "_v2");
+					}
+					if(value == null || value == String.Empty) {
+						value = MediaInfo.GetMediaInfo(valueName + "_v1");
 					}
 					if(value != null && value != String.Empty) {
 						// Thousands separators are dropped, e.g. "1,234" becomes "1234".
