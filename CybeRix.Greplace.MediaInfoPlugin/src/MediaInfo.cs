@@ -9,7 +9,7 @@ namespace CybeRix.Greplace.MediaInfoPlugin
 		Mp3,
 		Wav,
 		Avi,
-		Vqr,
+		Vqf,
 		WindowsMedia,
 		OGG,
 		APE,

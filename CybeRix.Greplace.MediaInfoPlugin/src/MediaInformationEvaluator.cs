@@ -110,7 +110,7 @@ namespace CybeRix.Greplace.MediaInfoPlugin
 						case MediaType.Mp3: return "MP3";
 						case MediaType.Wav: return "WAVE";
 						case MediaType.Avi: return "AVI";
-						case MediaType.Vqr: return "VQR";
+						case MediaType.Vqf: return "VQF";
 						case MediaType.WindowsMedia: return "Windows Media";
 						case MediaType.OGG: return "OGG";
 						case MediaType.APE: return "APE";
