@@ -109,19 +109,19 @@ namespace CybeRix.Greplace.StandardPlugin
 						break;
 
 					case '=':
-						result = (decimal)( leftOperand == rightOperand ? 1 : 0 );
+						result = ( leftOperand == rightOperand ? 1 : 0 );
 						break;
 
 					case '!':
-						result = (decimal)( leftOperand != rightOperand ? 1 : 0 );
+						result = ( leftOperand != rightOperand ? 1 : 0 );
 						break;
 
 					case '<':
-						result = (decimal)( leftOperand < rightOperand ? 1 : 0 );
+						result = ( leftOperand < rightOperand ? 1 : 0 );
 						break;
 
 					case '>':
-						result = (decimal)( leftOperand > rightOperand ? 1 : 0 );
+						result = ( leftOperand > rightOperand ? 1 : 0 );
 						break;
 
 					case '|':
