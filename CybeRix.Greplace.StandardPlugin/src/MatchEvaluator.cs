@@ -28,7 +28,7 @@ namespace CybeRix.Greplace.StandardPlugin
 
 			// With no prefix, only line, column, index and number are answered. Name and path need
 			// at least one parent level.
-			if ( target == (IGreppedData)text )
+			if ( target == text )
 			{
 				switch ( input )
 				{
@@ -39,7 +39,7 @@ namespace CybeRix.Greplace.StandardPlugin
 					case "index":
 						return text.Index.ToString();
 					case "number":
-						return ( (IGreppedData)text ).Number.ToString();
+						return text.Number.ToString();
 				}
 
 				return string.Empty;
