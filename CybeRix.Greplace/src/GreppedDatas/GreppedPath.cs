@@ -116,13 +116,13 @@ namespace CybeRix.Greplace.GreppedDatas
 		/// </summary>
         public string FullPathAfterReplace
 		{
-			get { return Path.Combine(GreplaceOption.RootDirectory, RelativePathAfterRpleace); }
+			get { return Path.Combine(GreplaceOption.RootDirectory, RelativePathAfterReplace); }
 		}
 
 		/// <summary>
 		/// Gets the result file path.
 		/// </summary>
-		public string RelativePathAfterRpleace
+		public string RelativePathAfterReplace
 		{
 			get
 			{
@@ -146,7 +146,7 @@ namespace CybeRix.Greplace.GreppedDatas
 			{
 				if (Parent != null)
 				{
-					return Path.Combine(GreplaceOption.BackupDirectory, RelativePathAfterRpleace);
+					return Path.Combine(GreplaceOption.BackupDirectory, RelativePathAfterReplace);
 				}
 				return GreplaceOption.BackupDirectory;
 			}
