@@ -557,10 +557,10 @@ namespace CybeRix.Greplace
 			// Each entry is a name and value pair; file names have an empty name, so repeated file
 			// names overwrite each other in CommandLines.
 			string[][] args = Application.GetCommandLineArgs();
-			foreach (string[] args2 in args)
+			foreach (string[] arg in args)
 			{
-				CommandLines[args2[0]] = args2[1];
-				ProcessCommandLine(args2[0], args2[1]);
+				CommandLines[arg[0]] = arg[1];
+				ProcessCommandLine(arg[0], arg[1]);
 			}
 		}
 		/// <summary>

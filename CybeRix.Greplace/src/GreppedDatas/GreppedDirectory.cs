@@ -74,11 +74,11 @@ namespace CybeRix.Greplace.GreppedDatas
 			index = 0;
 			foreach (string dir in dirs)
 			{
-				GreppedDirectory containSearchPattern = new GreppedDirectory(this, Path.GetFileName(dir), containSearchPatternDirs.Contains(dir));
-				containSearchPattern.Number = index++;
+				GreppedDirectory greppedDirectory = new GreppedDirectory(this, Path.GetFileName(dir), containSearchPatternDirs.Contains(dir));
+				greppedDirectory.Number = index++;
 				// Searched before it is added, so the whole subtree is built depth first.
-				containSearchPattern.SearchFile();
-				Files.Add(containSearchPattern);
+				greppedDirectory.SearchFile();
+				Files.Add(greppedDirectory);
 			}
 		}
 

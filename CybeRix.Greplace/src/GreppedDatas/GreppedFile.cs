@@ -89,8 +89,8 @@ namespace CybeRix.Greplace.GreppedDatas
 					line++;
 					currentLine++;
 				}
-				int line2 = line;
-				int last2 = lines[currentLine];
+				int matchLine = line;
+				int lineStart = lines[currentLine];
 				// Moves on to the line where the match ends, so the ahead text runs to the end of
 				// that line.
 				while (lines[currentLine + 1] < (match.Index + match.Length))
@@ -98,12 +98,12 @@ namespace CybeRix.Greplace.GreppedDatas
 					line++;
 					currentLine++;
 				}
-				int currentLine2 = currentLine + 1;
-				int last3 = match.Index + match.Length;
+				int nextLine = currentLine + 1;
+				int matchEnd = match.Index + match.Length;
 				// Lines are 1-based here, while the column is 0-based, measured from the start of
 				// the line.
-				GreppedText greppedData = new GreppedText(this, match, line2 + 1, match.Index - last2, match.Index, text.Substring(last2, match.Index - last2),
-					text.Substring(last3, lines[currentLine2] - last3));
+				GreppedText greppedData = new GreppedText(this, match, matchLine + 1, match.Index - lineStart, match.Index, text.Substring(lineStart, match.Index - lineStart),
+					text.Substring(matchEnd, lines[nextLine] - matchEnd));
 				greppedData.Number = j;
 				Texts.Add(greppedData);
 				last = match.Index + match.Length;

@@ -250,7 +250,7 @@ namespace CybeRix.Greplace.GreppedDatas
 			set
 			{
 				MixedState oldValue = MixedShouldReplace;
-				bool oldValue2 = ShouldReplace;
+				bool oldShouldReplace = ShouldReplace;
 
 				// Each setter also pushes the value down to its children, so the children's change
 				// events fire before the events below.
@@ -258,7 +258,7 @@ namespace CybeRix.Greplace.GreppedDatas
 
 				// Old values are taken before the change so that events fire only when the
 				// combined state really changes.
-				if (ShouldReplace != oldValue2)
+				if (ShouldReplace != oldShouldReplace)
 				{
 					OnShouldReplaceChanged(EventArgs.Empty);
 				}
@@ -328,28 +328,28 @@ namespace CybeRix.Greplace.GreppedDatas
 		{
 			// Only children that can replace are counted, so plain text pieces never make the
 			// result Mixed.
-			int snum = 0, enum_ = 0;
+			int replaceable = 0, selected = 0;
 
 			foreach (GreppedData child in children)
 			{
 				if (child.CanReplace)
 				{
-					snum++;
+					replaceable++;
 					if (child.ShouldReplace)
 					{
-						enum_++;
+						selected++;
 					}
 					// Return as soon as some, but not all, of the counted children are selected;
 					// counting further could not undo that.
-					if ((enum_ != snum) && (enum_ != 0))
+					if ((selected != replaceable) && (selected != 0))
 					{
 						return MixedState.Mixed;
 					}
 				}
 			}
-			if (enum_ != 0)
+			if (selected != 0)
 			{
-				if (enum_ != snum)
+				if (selected != replaceable)
 				{
 					return MixedState.Mixed;
 				}
@@ -691,11 +691,11 @@ namespace CybeRix.Greplace.GreppedDatas
         protected void UpdateShouldReplaceNames()
         {
             MixedState oldValue = MixedShouldReplace;
-            bool oldValue2 = ShouldReplace;
+            bool oldShouldReplace = ShouldReplace;
 
             shouldReplaceNames = GetChildrenShouldReplace(Names);
 
-            if (ShouldReplace != oldValue2)
+            if (ShouldReplace != oldShouldReplace)
             {
                 OnShouldReplaceChanged(EventArgs.Empty);
             }
@@ -718,11 +718,11 @@ namespace CybeRix.Greplace.GreppedDatas
         protected void UpdateShouldReplaceContents()
         {
             MixedState oldValue = MixedShouldReplace;
-            bool oldValue2 = ShouldReplace;
+            bool oldShouldReplace = ShouldReplace;
 
             shouldReplaceContents = GetChildrenShouldReplace(Contents);
 
-            if (ShouldReplace != oldValue2)
+            if (ShouldReplace != oldShouldReplace)
             {
                 OnShouldReplaceChanged(EventArgs.Empty);
             }
