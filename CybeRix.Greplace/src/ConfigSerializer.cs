@@ -180,7 +180,7 @@ namespace CybeRix.Greplace {
 				ms.Write(bom, 0, bom.Length);
 				// Two zero bytes end the stream after the UTF-16 text.
 				ms.Write(new byte[2], 0, 2);
-				ms.Seek(0, 0);
+				ms.Seek(0, SeekOrigin.Begin);
 
 				return serializer.Deserialize(ms);
 			}

@@ -50,7 +50,7 @@ namespace CybeRix.Greplace.Evaluators {
 			// Groups indexed by a name absent from the pattern is treated as null here and yields
 			// an empty string.
 			Group group = match.Groups[Name];
-			return group == null ? string.Empty : @group.Value;
+			return group == null ? string.Empty : group.Value;
 		}
 	}
 }

@@ -135,7 +135,7 @@ namespace CybeRix.Greplace.GreppedDatas
 		/// <returns>The <see cref="GreppedPath"/> of found path. If the path is not found, <c>null</c>.</returns>
 		public GreppedPath FindPath(string name)
 		{
-			if ((name == null))
+			if (name == null)
 			{
 				throw new ArgumentNullException("name");
 			}

@@ -376,13 +376,13 @@ namespace CybeRix.Greplace.GreppedDatas
 		/// <param name="allowRename">If <c>true</c>, CybeRix.Greplace can rename the name.</param>
 		public GreppedPath(GreppedDirectory parent, string name, bool allowRename) : base(parent)
 		{
-			if ((name == null))
+			if (name == null)
 			{
 				throw new ArgumentNullException("name");
 			}
 			// A root without a parent may be a full path, so separators are rejected only for
 			// child names.
-			if ((name.IndexOfAny(Path.InvalidPathChars) >= 0))
+			if (name.IndexOfAny(Path.InvalidPathChars) >= 0)
 			{
 				throw new ArgumentException("name contains one of invalid path chars.");
 			}

@@ -13,7 +13,7 @@ namespace CybeRix.Greplace.GreppedDatas
             {
                 // Only pieces made from a match can be replaced; plain text pieces hold
                 // Match.Empty.
-                return !(Match == Match.Empty);
+                return Match != Match.Empty;
             }
         }
 
