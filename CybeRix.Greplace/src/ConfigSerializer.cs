@@ -169,15 +169,15 @@ namespace CybeRix.Greplace {
 				string data = file.OuterXml;
 
 				MemoryStream ms = new MemoryStream();
-				byte[] bom;
+				byte[] bytes;
 				// The declaration names UTF-16 so the serializer decodes the bytes written with
 				// Encoding.Unicode.
-				bom = Encoding.Unicode.GetBytes(@"<?xml version=""1.0"" encoding=""UTF-16""?>");
-				ms.Write(bom, 0, bom.Length);
+				bytes = Encoding.Unicode.GetBytes(@"<?xml version=""1.0"" encoding=""UTF-16""?>");
+				ms.Write(bytes, 0, bytes.Length);
 				// Line breaks are written as character references so they survive XML whitespace
 				// normalisation when read back.
-				bom = Encoding.Unicode.GetBytes(data.Replace(Environment.NewLine, "\n").Replace("\n", "&#13;&#10;"));
-				ms.Write(bom, 0, bom.Length);
+				bytes = Encoding.Unicode.GetBytes(data.Replace(Environment.NewLine, "\n").Replace("\n", "&#13;&#10;"));
+				ms.Write(bytes, 0, bytes.Length);
 				// Two zero bytes end the stream after the UTF-16 text.
 				ms.Write(new byte[2], 0, 2);
 				ms.Seek(0, SeekOrigin.Begin);
@@ -212,10 +212,10 @@ namespace CybeRix.Greplace {
 					else {
 						// A "prefix:local" value name is split and resolved through the prefix's
 						// namespace in scope.
-						string[] splited = valuename.Split(':');
-						if (splited.Length == 2) {
-							string prefix = splited[0];
-							string localName = splited[1];
+						string[] split = valuename.Split(':');
+						if (split.Length == 2) {
+							string prefix = split[0];
+							string localName = split[1];
 							xml.SetAttribute(localName, xml.GetNamespaceOfPrefix(prefix), key.GetValue(valuename).ToString());
 						}
 						else {
