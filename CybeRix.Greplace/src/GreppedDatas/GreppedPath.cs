@@ -16,7 +16,7 @@ namespace CybeRix.Greplace.GreppedDatas
 		public new GreppedDirectory Parent
 		{
 			// The cast relies on every path being created with a GreppedDirectory parent, which
-			// both constructors below require by signature.
+			// the constructor below requires by signature.
 			get { return (GreppedDirectory) base.Parent; }
 		}
 
