@@ -124,7 +124,7 @@ namespace CybeRix.Greplace
 				}
 				case Win32.User.Message.WM_COMMAND:
 				{
-					int id = ((IntPtr)message.WParam).ToInt32();
+					int id = message.WParam.ToInt32();
 					// Only ids in the range handed to QueryContextMenu belong to shell verbs;
 					// other WM_COMMAND ids are left to the base handling above.
 					if (id >= ContextMenuFirstCommand && id < ContextMenuLastCommand)

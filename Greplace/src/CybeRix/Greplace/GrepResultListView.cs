@@ -224,7 +224,7 @@ namespace CybeRix.Greplace
 			switch ((Win32.User.Message)message.Msg)
 			{
 				case Win32.User.Message.WM_COMMAND:
-					Int32 command = ((IntPtr)message.WParam).ToInt32();
+					Int32 command = message.WParam.ToInt32();
 					// Only ids in the shell command range are passed on; other WM_COMMAND messages
 					// were already handled by the base.
 					if (command >= ContextMenuFirstCommand  &&  command < ContextMenuLastCommand)
@@ -343,7 +343,7 @@ namespace CybeRix.Greplace
 				// extended verbs are included as well.
 				shellContextMenu.QueryContextMenu(ContextMenu.Handle, ContextMenu.MenuItems.Count,
 					ContextMenuFirstCommand, ContextMenuLastCommand,
-					QueryContextMenuFlags.IncludeStatic | (((int)(ModifierKeys & Keys.Shift) != 0) ? QueryContextMenuFlags.ExtendedVerbs : 0) | QueryContextMenuFlags.NoDefault);
+					QueryContextMenuFlags.IncludeStatic | (((ModifierKeys & Keys.Shift) != 0) ? QueryContextMenuFlags.ExtendedVerbs : 0) | QueryContextMenuFlags.NoDefault);
 
 				// Make sure none of these items is the default.
 				foreach (MenuItem item in ContextMenu.MenuItems)
