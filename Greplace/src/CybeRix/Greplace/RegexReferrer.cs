@@ -1341,9 +1341,6 @@ namespace CybeRix.Greplace
 		{
 			MenuItem item = (MenuItem) sender;
 
-			int start=TargetTextBox.SelectionStart;
-			int length=TargetTextBox.SelectionLength;
-
 			// The offset of 2 skips the "edit" item at index 0 and the separator at index 1 that
 			// the preset setters add ahead of the first preset. Changing that layout shifts every
 			// preset lookup.
@@ -1355,9 +1352,6 @@ namespace CybeRix.Greplace
 		private void contextMenu_replaceText_preset_Click(object sender, EventArgs e)
 		{
 			MenuItem item = (MenuItem) sender;
-
-			int start=TargetTextBox.SelectionStart;
-			int length=TargetTextBox.SelectionLength;
 
 			// Same layout as the search presets: the "edit" item, then a separator, then presets
 			// in array order.
