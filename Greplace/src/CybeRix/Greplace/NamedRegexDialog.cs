@@ -323,7 +323,7 @@ namespace CybeRix.Greplace {
 			this.StartPosition = ((FormStartPosition) (resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
 			this.toolTip.SetToolTip(this, resources.GetString("$this.ToolTip"));
-			this.Load += new  EventHandler(this.EditEncodingDetectorsDialog_Load);
+			this.Load += new  EventHandler(this.NamedRegexDialog_Load);
 			this.panel_regexList_border.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
@@ -346,7 +346,7 @@ namespace CybeRix.Greplace {
 		/// Rows are filled only here, so RegularExpressions must be set before the dialog is shown.
 		/// If it is left unset, this loop fails.
 		/// </summary>
-		private void EditEncodingDetectorsDialog_Load(object sender, EventArgs e) {
+		private void NamedRegexDialog_Load(object sender, EventArgs e) {
 			foreach (NamedRegex r in namedRegex) {
 				// Newlines are shown as spaces so a multi-line pattern fits on one row. The stored
 				// pattern keeps its newlines.
