@@ -315,7 +315,7 @@ namespace CybeRix.Greplace
 			}
 			
 			// Make a pidl for it.
-			IShellFolder desktopFolder = ItemIDList.FromPath(deepestCommonPath).ToShellFolder();
+			IShellFolder commonFolder = ItemIDList.FromPath(deepestCommonPath).ToShellFolder();
 			var childPidls = new ItemIDList[paths.Count];
 			for (int i = 0 ; i < paths.Count ; i++)
 			{
@@ -325,7 +325,7 @@ namespace CybeRix.Greplace
 				Int32 pchEaten = 0;
 				Int32 pdwAttributes = 0;
 				IntPtr childPidlHandle;
-				desktopFolder.ParseDisplayName(IntPtr.Zero, IntPtr.Zero, childName, out pchEaten, out childPidlHandle, ref pdwAttributes);
+				commonFolder.ParseDisplayName(IntPtr.Zero, IntPtr.Zero, childName, out pchEaten, out childPidlHandle, ref pdwAttributes);
 				childPidls[i] = new ItemIDList(childPidlHandle);
 			}
 			
@@ -336,7 +336,7 @@ namespace CybeRix.Greplace
 				itemPointerList[i] = childPidls[i].Handle;
 			}
 			Int32 rgfReserved;
-			desktopFolder.GetUIObjectOf(IntPtr.Zero, itemPointerList.Length, itemPointerList, ItemIDList.ContextMenuGuid, out rgfReserved, out shellContextMenu);
+			commonFolder.GetUIObjectOf(IntPtr.Zero, itemPointerList.Length, itemPointerList, ItemIDList.ContextMenuGuid, out rgfReserved, out shellContextMenu);
 			if (shellContextMenu != null)
 			{
 				// Shell items go after the copy menu, using the id range above; with Shift held
