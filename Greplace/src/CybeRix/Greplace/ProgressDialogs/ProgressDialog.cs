@@ -351,9 +351,8 @@ namespace CybeRix.Greplace.ProgressDialogs
 			// Updates the path label at most once per 100 ms so that rapid file changes do not
 			// flood the UI, but every call still counts one processed file.
 			if((DateTime.Now-this.previousPathChangedTime).TotalMilliseconds>100) {
-				GreppedPath g = GreplaceOption.ProcessingPath;
 				// This runs on the work thread, so the label is set on the dialog's own thread.
-				string path = g.RelativePathBeforeReplace;
+				string path = GreplaceOption.ProcessingPath.RelativePathBeforeReplace;
 				this.BeginInvoke(new MethodInvoker(delegate { this.label_processing.Text = path; }));
 
 				this.previousPathChangedTime = DateTime.Now;
