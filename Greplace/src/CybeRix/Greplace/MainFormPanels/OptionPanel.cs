@@ -505,13 +505,13 @@ namespace CybeRix.Greplace.MainFormPanels {
 			// Break the menu into columns: under 48 encodings all fit in one column, under 96 they
 			// split into two halves, otherwise into thirds. For example, 100 encodings give (100 +
 			// 2) / 3 = 34 items per column.
-			int level = ( encodings.Count < 48 ) ? 48 : ( encodings.Count < 96 ) ? ( encodings.Count + 1 ) / 2 : ( encodings.Count + 2 ) / 3;
+			int itemsPerColumn = ( encodings.Count < 48 ) ? 48 : ( encodings.Count < 96 ) ? ( encodings.Count + 1 ) / 2 : ( encodings.Count + 2 ) / 3;
 			for( int i=0; i<encodings.Count; i++ ) {
 				Encoding enc = (Encoding)encodings[i];
 				contextMenu_referEncoding.MenuItems.Add(enc.EncodingName, new EventHandler(this.contextMenu_referEncoding_Click));
 				// Index 0 is skipped so the first column never starts with a break. Menu item i
 				// lines up with encodings[i] because items are added in the same order.
-				if( i % level == 0 && i != 0 ) {
+				if( i % itemsPerColumn == 0 && i != 0 ) {
 					contextMenu_referEncoding.MenuItems[i].BarBreak = true;
 				}
 			}
