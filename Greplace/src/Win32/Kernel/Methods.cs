@@ -11,7 +11,7 @@ namespace Win32.Kernel
 	/// </summary>
 	[UnmanagedFunctionPointer( CallingConvention.Winapi, CharSet=CharSet.Auto )]
 	public delegate bool CodePageEnumProc( String name );
-	public enum EnumCodePageFlag { Instaled = 0x1, Supported = 0x2 };
+	public enum EnumCodePageFlag { Installed = 0x1, Supported = 0x2 };
 
 	/// <summary>
 	/// DLL/OCX methodss exported by kernel32.dll

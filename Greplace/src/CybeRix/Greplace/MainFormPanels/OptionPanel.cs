@@ -499,7 +499,7 @@ namespace CybeRix.Greplace.MainFormPanels {
 			// Enumerating code pages is skipped in the designer.
 			if( DesignMode ) return;
 			
-			Win32.Kernel.Methods.EnumSystemCodePages(new Win32.Kernel.CodePageEnumProc(this.EnumCodePageProcedure), Win32.Kernel.EnumCodePageFlag.Instaled);
+			Win32.Kernel.Methods.EnumSystemCodePages(new Win32.Kernel.CodePageEnumProc(this.EnumCodePageProcedure), Win32.Kernel.EnumCodePageFlag.Installed);
 			encodings.Sort(new EncodingComparer());
 			
 			// Break the menu into columns: under 48 encodings all fit in one column, under 96 they
