@@ -68,7 +68,7 @@ namespace Win32.User
     [Flags]
     public enum ListViewHitTestFlags
     {
-        Noware      = 0x0001,
+        Nowhere     = 0x0001,
         OnItemIcon  = 0x0002,
         OnItemLabel = 0x0004,
         OnItemStateIcon = 0x0008,
@@ -225,7 +225,7 @@ namespace Win32.User
 		MButtonDblClk	= 0x0209, 
 		MouseWheel		= 0x020A, 
 		XButtonDown		= 0x020B, 
-		XButtonUP		= 0x020C, 
+		XButtonUp		= 0x020C, 
 		XButtonDblClk	= 0x020D 
 	} 
 
@@ -239,7 +239,7 @@ namespace Win32.User
         ShowNormal = 1,
         ShowMinimized = 2,
         ShowMaximized = 3,
-        ShowNomalNoActivate = 4,
+        ShowNormalNoActivate = 4,
         Show = 5,
         Minimize = 6,
         ShowMinimizeNoActive = 7,
