@@ -185,7 +185,7 @@ namespace Win32.Shell
 	{
 		CanCopy              = 0x00000001,
 		CanMove              = 0x00000002,
-		CanLinke             = 0x00000004,
+		CanLink              = 0x00000004,
 		CanRename            = 0x00000010,
 		CanDelete            = 0x00000020,
 		HasPropertySheet     = 0x00000040,
@@ -198,13 +198,13 @@ namespace Win32.Shell
 		IsLink               = 0x00010000,
 		IsShared             = 0x00020000,
 		IsReadOnly           = 0x00040000,
-		IsGHosted            = 0x00080000,
+		IsGhosted            = 0x00080000,
 		IsHidden             = 0x00080000,
 		/// <summary>
 		/// 0xF0000 covers the display bits from 0x10000 through 0x80000.
 		/// </summary>
 		DisplayAttributeMask = 0x000F0000,
-		IsFileSystemAnscestor= 0x10000000,
+		IsFileSystemAncestor = 0x10000000,
 		IsFolder             = 0x20000000,
 		IsFileSystem         = 0x40000000,
 		HasSubFolder         = 0x80000000,
