@@ -12,7 +12,7 @@ namespace Win32.Shell
 	{
 		Desktop             = 0x0000,  // ::{00021400-0000-0000-C000-000000000046}
 			Internet,							// Internet Explorer (icon on desktop)
-			ProgramFiles,						// Start Menu\Programs
+			Programs,							// Start Menu\Programs
 			Controls,							// My Computer\Control Panel
 			Printers,							// My Computer\Printers
 			Personal,							// My Documents
@@ -32,7 +32,7 @@ namespace Win32.Shell
 			Fonts,								// windows\fonts
 			Templates,
 			CommonStartMenu,					// All Users\Start Menu
-			CommonProgramFiles,					// All Users\Start Menu\Programs
+			CommonPrograms,						// All Users\Start Menu\Programs
 			CommonStartup,						// All Users\Startup
 			CommonDesktopDirectory,				// All Users\Desktop
 			ApplicationData,					// <user name>\Application Data
