@@ -100,7 +100,7 @@ namespace Win32.Shell
 					pidl = GetNextPartAddress( pidl );
 				}
 
-				return (int)( pidl.ToInt64() - ( (IntPtr)Handle ).ToInt64() );
+				return (int)( pidl.ToInt64() - Handle.ToInt64() );
 			}
 		}
 
@@ -155,7 +155,7 @@ namespace Win32.Shell
 				pidl = next;
 			}
 
-			int length = (int)( pidl.ToInt64() - ( (IntPtr)Handle ).ToInt64() );
+			int length = (int)( pidl.ToInt64() - Handle.ToInt64() );
 
 			Byte[] data = new Byte[length];
 
