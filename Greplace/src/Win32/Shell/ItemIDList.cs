@@ -439,10 +439,10 @@ namespace Win32.Shell
 			
 			
 			// GetUIObjectOf takes child pidls relative to the parent folder, hence the name part.
-			using( ItemIDList ril = GetNamePart(), directoryIDList = GetDirectoryPart() )
+			using( ItemIDList nameIDList = GetNamePart(), directoryIDList = GetDirectoryPart() )
 			{
-				IntPtr[] rpil=new IntPtr[1]
-				{ ril.Handle, };
+				IntPtr[] pidls=new IntPtr[1]
+				{ nameIDList.Handle, };
 
 
 				int dummy;
@@ -451,7 +451,7 @@ namespace Win32.Shell
 				directoryIDList.ToShellFolder().GetUIObjectOf(
 					owner,
 					1,
-					rpil,
+					pidls,
 					ContextMenuGuid,
 					out dummy,
 					out contextMenu 
