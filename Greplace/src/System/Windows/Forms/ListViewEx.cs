@@ -59,7 +59,7 @@ namespace System.Windows.Forms
 		public bool FlatHeader
 		{
 			get {return flatHeader;}
-			// Bit 2 of the header window style is cleared for flat and set otherwise; before the
+			// The Buttons style of the header window is cleared for flat and set otherwise; before the
 			// handle exists only the field changes, and OnHandleCreated applies it.
 			set
 			{
@@ -69,8 +69,8 @@ namespace System.Windows.Forms
 					// Remove or set the flat style.
 					Win32.User.Methods.SetWindowLong(HeaderHandle, Win32.User.WindowDataIndex.Style,
 				          flatHeader 
-				          ? Win32.User.Methods.GetWindowLong(HeaderHandle, Win32.User.WindowDataIndex.Style) & ~2 
-				          : Win32.User.Methods.GetWindowLong(HeaderHandle, Win32.User.WindowDataIndex.Style) | 2);
+				          ? Win32.User.Methods.GetWindowLong(HeaderHandle, Win32.User.WindowDataIndex.Style) & ~(int)Win32.User.HeaderStyles.Buttons 
+				          : Win32.User.Methods.GetWindowLong(HeaderHandle, Win32.User.WindowDataIndex.Style) | (int)Win32.User.HeaderStyles.Buttons);
 				}
 			}
 		}
@@ -84,11 +84,11 @@ namespace System.Windows.Forms
                 showToolTip = value;
                 if (IsHandleCreated)
 				{
-					// The first argument is the mask, so only the 1024 extended-style bit changes
+					// The first argument is the mask, so only the InfoTip extended-style bit changes
 					// and other extended styles stay as they are.
 					Win32.User.Methods.SendMessage(Handle, Win32.User.Message.LVM_SETEXTENDEDLISTVIEWSTYLE,
-                        new IntPtr(1024), 
-                        new IntPtr(showToolTip ? 1024 : 0));
+                        new IntPtr((int)Win32.User.ListViewExStyle.InfoTip), 
+                        new IntPtr(showToolTip ? (int)Win32.User.ListViewExStyle.InfoTip : 0));
 				}
 			}
 		}
