@@ -119,8 +119,7 @@ namespace System.Windows.Forms
 		{
 			// Double clicks are raised as DoubleClick here and never reach the native control or
 			// the base handler.
-			var m =(Win32.User.Message)message.Msg;
-			if (m == Win32.User.Message.WM_LBUTTONDBLCLK)
+			if ((Win32.User.Message)message.Msg == Win32.User.Message.WM_LBUTTONDBLCLK)
 			{
 				this.OnDoubleClick(EventArgs.Empty);
 				return;
@@ -209,7 +208,7 @@ namespace System.Windows.Forms
 					OnDrawItem(drawItemArgs);
 					// A cancelled event tells the native control to skip its own painting;
 					// otherwise it paints normally.
-					return (Win32.User.CustomDrawReturnFlags) (drawItemArgs.Cancel ? Win32.User.CustomDrawReturnFlags.SkipDefault : 0);
+					return drawItemArgs.Cancel ? Win32.User.CustomDrawReturnFlags.SkipDefault : Win32.User.CustomDrawReturnFlags.DoDefault;
 				}
 				catch
 				{
