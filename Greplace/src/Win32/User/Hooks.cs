@@ -143,7 +143,7 @@ namespace Win32.User
 		/// <summary>
 		/// Raises the MouseHook event.
 		/// </summary>
-		/// <param name="e">A HookMouseEventArgs that contains the event data.</param>
+		/// <param name="e">A MouseHookEventArgs that contains the event data.</param>
 		protected virtual void OnMouseHook( MouseHookEventArgs e )
 		{
 			if( MouseHook != null )

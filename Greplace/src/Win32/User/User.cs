@@ -136,8 +136,7 @@ namespace Win32.User
 		public CustomDrawStates DrawStage;
 		public IntPtr Hdc;
 		/// <summary>
-		/// It is filled from a native RECT, so Width and Height receive the right and bottom
-		/// coordinates, not sizes.
+		/// It is filled from a native RECT, so it holds the four edges, not a location and a size.
 		/// </summary>
 		public Rectangle Rectangle;
 		public IntPtr Item;
