@@ -9,7 +9,7 @@ namespace System.Windows.Forms
 		/// </summary>
 		private void InitializeHeader()
 		{
-			HeaderHandle = new IntPtr(Win32.User.Methods.SendMessage(Handle, Win32.User.Message.LVM_GETHEADER, IntPtr.Zero, IntPtr.Zero));
+			headerHandle = new IntPtr(Win32.User.Methods.SendMessage(Handle, Win32.User.Message.LVM_GETHEADER, IntPtr.Zero, IntPtr.Zero));
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace System.Windows.Forms
 	/// </summary>
 	public partial class ListViewEx : ListView
 	{
-		private IntPtr HeaderHandle;
+		private IntPtr headerHandle;
 		private bool flatHeader;
 		private bool showToolTip;
 		ListViewDrawItemEventHandler fDrawItem;
@@ -67,10 +67,10 @@ namespace System.Windows.Forms
 				if (IsHandleCreated)
 				{
 					// Remove or set the flat style.
-					Win32.User.Methods.SetWindowLong(HeaderHandle, Win32.User.WindowDataIndex.Style,
+					Win32.User.Methods.SetWindowLong(headerHandle, Win32.User.WindowDataIndex.Style,
 				          flatHeader 
-				          ? Win32.User.Methods.GetWindowLong(HeaderHandle, Win32.User.WindowDataIndex.Style) & ~(int)Win32.User.HeaderStyles.Buttons 
-				          : Win32.User.Methods.GetWindowLong(HeaderHandle, Win32.User.WindowDataIndex.Style) | (int)Win32.User.HeaderStyles.Buttons);
+				          ? Win32.User.Methods.GetWindowLong(headerHandle, Win32.User.WindowDataIndex.Style) & ~(int)Win32.User.HeaderStyles.Buttons 
+				          : Win32.User.Methods.GetWindowLong(headerHandle, Win32.User.WindowDataIndex.Style) | (int)Win32.User.HeaderStyles.Buttons);
 				}
 			}
 		}
@@ -99,7 +99,7 @@ namespace System.Windows.Forms
 		/// </summary>
 		public int OrderToIndex(int order)
 		{
-			return Win32.User.Methods.SendMessage(HeaderHandle, Win32.User.Message.HDM_ORDERTOINDEX, (IntPtr) order, IntPtr.Zero);
+			return Win32.User.Methods.SendMessage(headerHandle, Win32.User.Message.HDM_ORDERTOINDEX, (IntPtr) order, IntPtr.Zero);
 		}
 
 		#endregion
