@@ -94,11 +94,10 @@ namespace CybeRix.Greplace.FileInfoPlugin
 
                     bool isfile = false;
                     bool isdir = false;
-                    // Both orders mean files plus folders. The two prefixes have the same length
-                    // (14 characters), so either string strips the same amount.
+                    // Both orders mean files plus folders.
                     if (input.StartsWith("count-dir-file"))
                     {
-                        input = input.Substring("count-file-dir".Length);
+                        input = input.Substring("count-dir-file".Length);
                         isfile = true;
                         isdir = true;
                     }
