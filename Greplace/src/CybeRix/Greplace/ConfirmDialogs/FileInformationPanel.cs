@@ -103,7 +103,7 @@ namespace CybeRix.Greplace.ConfirmDialogs
 
 					// Load icon
 
-					Win32.Shell.FileInfo fileInfo = new Win32.Shell.FileInfo();
+					Win32.Shell.FileInfo fileInfo;
 					Methods.SHGetFileInfo(FilePath, 0, out fileInfo, Marshal.SizeOf(typeof(Win32.Shell.FileInfo)), FileInfoFlags.Icon);
 
 					if (fileInfo.IconHandle != IntPtr.Zero)
